@@ -1,0 +1,34 @@
+namespace ITools
+{
+    public static class Log
+    {
+        static Log()
+        {
+            // Both flags start true, and the log file is named after the product with a ".log"
+            // suffix.
+            WriteTime = First = true;
+            LogFileName = System.Windows.Forms.Application.ProductName + ".log";
+        }
+
+        /// <summary>
+        /// First write, need to delete file
+        /// </summary>
+        private static bool First { get; set; }
+
+        /// <summary>
+        /// Write time on the beginning of the log
+        /// </summary>
+        private static bool WriteTime { get; set; }
+
+        private static string LogFileName { get; set; }
+
+        /// <summary>
+        /// Both overloads currently write nothing, so calls to them have no effect.
+        /// </summary>
+        public static void Write(string msg)
+        {
+        }
+
+        public static void Write(string msg, bool t) { }
+    }
+}

@@ -1,0 +1,322 @@
+using System;
+using System.Xml;
+using System.Windows.Forms;
+using Yeti.MMedia.Mp3;
+using Yeti.MMedia;
+using WaveLib;
+using AudioGenie;
+using TagLib;
+using System.Security;
+
+namespace eltavan
+{
+    public class DaisyMp3Writer
+    {
+        private System.TimeSpan tsElapsedTime;
+        private System.Speech.Synthesis.SpeechSynthesizer thesynth;
+        private Int64 totalLength;
+        private int quality;
+        private string outFile;
+
+
+        public DaisyMp3Writer(int mp3quality, string outfile)
+        {
+            tsElapsedTime = System.TimeSpan.Zero;
+            thesynth = new System.Speech.Synthesis.SpeechSynthesizer();
+            totalLength = 0;
+            quality = mp3quality;
+            outFile = outfile;
+        }
+
+        ~DaisyMp3Writer()
+        {
+            thesynth.Dispose();
+            thesynth = null;
+        }
+
+        public TimeSpan WriteToMp3File(string StrText, XmlNode xvoice)
+        {
+            if (StrText.Trim() == "") return tsElapsedTime;
+            if (Properties.EltavanSettings.Default.PausesBetweenSentences)
+            {
+                string s2 = StrText.Trim();
+                if (!((s2.EndsWith("?")) || (s2.EndsWith("!")) || (s2.EndsWith(".")) || (s2.EndsWith(":")) || (s2.EndsWith(";"))))
+                    StrText = StrText + ".";
+            }
+
+            string SapiName = "";
+            string Rate = "";
+            string Volume = "";
+            string Pitch = "medium";
+
+            foreach (XmlAttribute xnodev in xvoice.Attributes)
+            {
+                if (xnodev.Name == "SapiName") SapiName = xnodev.Value;
+                if (xnodev.Name == "Rate") Rate = xnodev.Value;
+                if (xnodev.Name == "Volume") Volume = xnodev.Value;
+                if (xnodev.Name == "Pitch") Pitch = xnodev.Value;
+            }
+            System.Speech.AudioFormat.SpeechAudioFormatInfo myformat = new System.Speech.AudioFormat.SpeechAudioFormatInfo(22050,
+        System.Speech.AudioFormat.AudioBitsPerSample.Sixteen,
+        System.Speech.AudioFormat.AudioChannel.Mono);
+            thesynth.SetOutputToWaveFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav", myformat);
+            thesynth.SelectVoice(SapiName);
+
+            int mrate = Convert.ToInt32(Rate);
+            if (mrate > 10) mrate = 10;
+            if (mrate < -10) mrate = -10;
+            try
+            {
+                thesynth.Rate = mrate;
+            }
+            catch (Exception)
+            {
+                thesynth.Rate = 0;
+            }
+            int mvol = Convert.ToInt32(Volume);
+            if (mvol > 100) mvol = 100;
+            if (mvol < 0) mvol = 0;
+            try
+            {
+                thesynth.Volume = mvol;
+            }
+            catch (Exception)
+            {
+                thesynth.Volume = 95;
+            }
+
+            if (Pitch == "0") Pitch = "medium";
+            if (Pitch == "-1") Pitch = "low";
+            if (Pitch == "-2") Pitch = "x-low";
+            if (Pitch == "1") Pitch = "high";
+            if (Pitch == "2") Pitch = "x-high";
+            System.Speech.Synthesis.PromptBuilder mypb = new System.Speech.Synthesis.PromptBuilder();
+            mypb.StartVoice(SapiName);
+            StrText = SecurityElement.Escape(StrText);
+
+            if ((thesynth.Voice.Description.StartsWith("BME-TMIT ")) && (!Properties.EltavanSettings.Default.PausesBetweenSentences))
+                StrText = "[:prosody pauses=off]" + StrText;
+            mypb.AppendSsmlMarkup("<prosody pitch='" + Pitch + "'>" + StrText + "</prosody>");
+            mypb.EndVoice();
+
+            thesynth.Speak(mypb);
+            thesynth.SetOutputToNull();
+            ConvertToMp3();
+            if (!Properties.EltavanSettings.Default.PausesBetweenSentences)
+                InsertSilenceIntoMp3InSamples(3000);
+
+            return tsElapsedTime;
+        }
+
+
+
+
+        public TimeSpan insertAudioIntoMp3(string strSourceAudio)
+        {
+            if (!System.IO.File.Exists(strSourceAudio)) return tsElapsedTime;
+
+            try
+            {
+                System.Speech.Synthesis.PromptBuilder mypb = new System.Speech.Synthesis.PromptBuilder();
+                mypb.AppendAudio(strSourceAudio);
+
+
+                System.Speech.AudioFormat.SpeechAudioFormatInfo myformat = new System.Speech.AudioFormat.SpeechAudioFormatInfo(22050,
+            System.Speech.AudioFormat.AudioBitsPerSample.Sixteen,
+            System.Speech.AudioFormat.AudioChannel.Mono);
+                thesynth.SetOutputToWaveFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav", myformat);
+                thesynth.Speak(mypb);
+                thesynth.SetOutputToNull();
+                mypb = null;
+                ConvertToMp3();
+            }
+            catch (Exception)
+            {
+                System.Media.SystemSounds.Exclamation.Play();
+            }
+            return tsElapsedTime;
+        }
+
+        public TimeSpan InsertSilenceIntoMp3(int silenceSeconds)
+        {
+            if (silenceSeconds <= 0) return tsElapsedTime;
+
+            WaveFile wf = new WaveFile(1, 16, 22050);
+            int samples = 22050 * silenceSeconds;
+            byte[] dt = new byte[samples * 2];
+            for (int i = 0; i < dt.Length; i++) dt[i] = 0;
+
+            wf.SetData(dt, samples);
+            wf.WriteFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
+            ConvertToMp3();
+
+
+            return tsElapsedTime;
+        }
+
+        public TimeSpan InsertSilenceIntoMp3InSamples(int samples)
+        {
+
+            WaveFile wf = new WaveFile(1, 16, 22050);
+            byte[] dt = new byte[samples * 2];
+            for (int i = 0; i < dt.Length; i++) dt[i] = 0;
+
+            wf.SetData(dt, samples);
+            wf.WriteFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
+            ConvertToMp3();
+
+
+            return tsElapsedTime;
+        }
+
+        public void ResetSynthesizer()
+        {
+            thesynth.Dispose();
+            thesynth = null;
+            System.Threading.Thread.Sleep(500);
+            System.Windows.Forms.Application.DoEvents();
+            thesynth = new System.Speech.Synthesis.SpeechSynthesizer();
+        }
+
+
+        private void ConvertToMp3()
+        {
+            try
+            {
+
+                WaveStream inStream = new WaveStream(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
+                Mp3WriterConfig oMp3Config = new Mp3WriterConfig(inStream.Format);
+                oMp3Config.Mp3Config.format.lhv1.nPreset = Yeti.Lame.LAME_QUALITY_PRESET.LQP_LOW_QUALITY;
+                if (oMp3Config.Mp3Config.format.lhv1.dwMpegVersion.ToString() == "1")
+                {
+                    switch (quality)
+                    {
+                        case 0: //Rossz
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 64;
+                            break;
+                        case 1: //Közepes
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 96;
+                            break;
+                        case 2: //Jó
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 128;
+                            break;
+                        default:
+                            throw new Exception("Unknown quality type!\n Use: 0, 1, 2!");
+                    }
+                }
+                if (oMp3Config.Mp3Config.format.lhv1.dwMpegVersion.ToString() == "0")
+                {
+                    switch (quality)
+                    {
+                        case 0: //Rossz
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 64;
+                            break;
+                        case 1: //Közepes
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 96;
+                            break;
+                        case 2: //Jó
+                            oMp3Config.Mp3Config.format.lhv1.dwBitrate = 128;
+                            break;
+                        default:
+                            throw new Exception("Unknown quality type!\n Use: 0, 1, 2!");
+                    }
+                }
+                Mp3Writer outStream = new Mp3Writer(openMp3Stream(outFile), oMp3Config);
+                byte[] buffer = new byte[outStream.OptimalBufferSize];
+                int read = 0;
+
+                try
+                {
+                    while ((read = inStream.Read(buffer, 0, buffer.Length)) > 0)
+                    {
+                        outStream.Write(buffer, 0, read);
+                    }
+                }
+                finally
+                {
+                    outStream.Flush();
+                    outStream.Close();
+                    inStream.Close();
+
+                    outStream = null;
+                    ConvertStreamLengthToTimespan();
+                    try
+                    {
+                        System.IO.File.Delete(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            catch (Exception ex1)
+            {
+                throw new Exception(ex1.Message);
+            }
+        }
+
+        private System.IO.FileStream openMp3Stream(string outfile)
+        {
+            System.IO.FileStream fs = null;
+            int trycount = 0;
+            while (true)
+            {
+                try
+                {
+                    fs = System.IO.File.Open(outfile, System.IO.FileMode.Append);
+                    break;
+                }
+                catch (System.IO.IOException)
+                {
+                    trycount++;
+                    if (trycount > 10)
+                        throw;
+                    System.Threading.Thread.Sleep(1000);
+                }
+            }
+            return fs;
+        }
+
+        private void ConvertStreamLengthToTimespan()
+        {
+            AudioGenie2.AUDIOAnalyzeFile(outFile);
+            int mils = AudioGenie2.AUDIOGetDurationMillis();
+            tsElapsedTime = new TimeSpan(0, 0, 0, 0, mils);
+        }
+        public void closeMp3Stream()
+        {
+
+        }
+        public void resetElapsedTime()
+        {
+            tsElapsedTime = System.TimeSpan.Zero;
+            totalLength = 0;
+        }
+        public void TagMp3File(int iTrack, string strFile)
+        {
+            if (!System.IO.File.Exists(strFile))
+                return;
+            File f = File.Create(strFile);
+            f.RemoveTags(TagTypes.AllTags);
+            Tag t = f.GetTag(TagTypes.Id3v2, true);
+            t.Genres = new string[] { "AudioBook" };
+            t.Album = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
+            t.Comment = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerXml;
+            t.Composers = new string[] { "\"Példa Hangoskönyv\" Egyesület" };
+            t.Conductor = Application.ProductName + " " + Application.ProductVersion;
+            t.Copyright = "(C) \"Példa Hangoskönyv\" Egyesület";
+            t.Disc = 1;
+            t.DiscCount = 1;
+            t.Performers = new string[] { frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerXml };
+            t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
+            t.Track = (uint)iTrack;
+            t.Year = System.Convert.ToUInt16(frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml);
+            f.Save();
+            f.Dispose();
+        }
+
+
+
+
+    }
+}
