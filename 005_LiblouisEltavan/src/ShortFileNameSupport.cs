@@ -5,7 +5,7 @@ namespace LiblouisEltavan
   public static class ShortFileNameSupport
   {
     [DllImport("kernel32.dll", EntryPoint = "GetShortPathName", CharSet = CharSet.Auto, SetLastError = true)]
-    static extern uint GetShortPathName(string lpszLongPath, char[] lpszShortPath, int cchBuffer);
+    static extern uint GetShortPathName(string lpszLongPath, [Out] char[] lpszShortPath, int cchBuffer);
 
 
     /// <summary>
