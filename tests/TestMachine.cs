@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 
@@ -12,16 +13,44 @@ static class TestMachine
     public static readonly string Stubs = Path.GetFullPath(Path.Combine(Bin, "../../../stubs"));
     public static readonly string Registry = Path.Combine(Path.GetTempPath(), "eltavan-tests-registry");
     public static readonly string CmdLog = Path.Combine(Path.GetTempPath(), "eltavan-tests-cmd.log");
+    public static readonly string UserData = Path.Combine(Path.GetTempPath(), "eltavan-tests-data");
 
     static TestMachine()
     {
+        foreach (var folder in new[] { Registry, UserData })
+        {
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
         Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
         Environment.SetEnvironmentVariable("PATH", Stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         Environment.SetEnvironmentVariable("CMD_EXE_LOG", CmdLog);
+        // The main program's per-user folder goes here.
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", UserData);
     }
 
     public static void Init()
     {
+    }
+
+    /// <summary>Runs the speech engine's installation stand-in, as the README's start command does.</summary>
+    public static void InstallEngine()
+    {
+        using (var p = Process.Start(new ProcessStartInfo(Path.Combine(Stubs, "install-profivox.sh")) { UseShellExecute = false }))
+        {
+            p.WaitForExit();
+        }
+    }
+
+    static readonly Lazy<eltavan.frmMain> mainForm = new Lazy<eltavan.frmMain>(() =>
+    {
+        InstallEngine();
+        return new eltavan.frmMain();
+    });
+
+    /// <summary>The main window, built once as the program builds it; its settings are static.</summary>
+    public static eltavan.frmMain MainForm
+    {
+        get { return mainForm.Value; }
     }
 
     /// <summary>The command lines the cmd.exe stand-in recorded, once it has recorded count of them.</summary>
