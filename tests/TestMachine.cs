@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 /// <summary>
 /// What the README's start commands set up, for the tests: a registry of their own, the stand-ins
@@ -61,5 +64,47 @@ static class TestMachine
             Thread.Sleep(100);
         }
         return File.Exists(CmdLog) ? File.ReadAllLines(CmdLog) : new string[0];
+    }
+
+    /// <summary>Once a form that fits shows (a modal dialog or a message box), acts on it.</summary>
+    public static void WhenShown(Func<Form, bool> fits, Action<Form> act)
+    {
+        EventHandler idle = null;
+        idle = (sender, e) =>
+        {
+            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && fits(f));
+            if (form == null) return;
+            Application.Idle -= idle;
+            act(form);
+        };
+        Application.Idle += idle;
+    }
+
+    public static void WhenShown<T>(Action<T> act) where T : Form
+    {
+        WhenShown(f => f is T, f => act((T)f));
+    }
+
+    /// <summary>Closes the next message box and gives back its text.</summary>
+    public static Func<string> NextMessageBox()
+    {
+        string text = null;
+        WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+        {
+            text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            f.Close();
+        });
+        return () => text;
+    }
+
+    public static T Control<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+    }
+
+    /// <summary>Clicks a button of a form, as the user does.</summary>
+    public static void Click(object form, string button)
+    {
+        typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control<Button>(form, button), new object[] { EventArgs.Empty });
     }
 }

@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using eltavan;
+using Xunit;
+
+public class DialogTests
+{
+    public DialogTests()
+    {
+        TestMachine.Init();
+        Environment.CurrentDirectory = TestMachine.Bin;
+        Assert.NotNull(TestMachine.MainForm);
+    }
+
+    static string Res(string key) =>
+        new System.Resources.ResourceManager("eltavan.Properties.Resources", typeof(frmMain).Assembly).GetString(key);
+
+    static void FillVoice(Frm_voiceadd_or_modify f, string name, string sapiName, int rate)
+    {
+        TestMachine.Control<TextBox>(f, "textBox_GivenName").Text = name;
+        TestMachine.Control<ComboBox>(f, "comboBox_SapiName").SelectedItem = sapiName;
+        TestMachine.Control<NumericUpDown>(f, "numericUpDown_Rate").Value = rate;
+        TestMachine.Control<NumericUpDown>(f, "numericUpDown_Pitch").Value = -1;
+        TestMachine.Click(f, "button_Ok");
+    }
+
+    static void AddDaisyException(string exception)
+    {
+        TestMachine.WhenShown<Frm_DAISYExceptionsADDModify>(f =>
+        {
+            TestMachine.Control<TextBox>(f, "textBox_Exception").Text = exception;
+            TestMachine.Click(f, "button_Ok");
+        });
+    }
+
+    [Fact]
+    public void DocumentPropertiesAddVoiceAndDaisyException()
+    {
+        var dialog = new Frm_doc_prop();
+
+        TestMachine.WhenShown<Frm_voiceadd_or_modify>(f => FillVoice(f, "Narrátor", "Gábor", 3));
+        TestMachine.Click(dialog, "button_Add");
+        AddDaisyException("ELTE");
+        TestMachine.Click(dialog, "button_DAISY_Add");
+
+        var voice = frmMain.documentSettingsXml.SelectSingleNode("Settings/Voices/Voice[@GivenName='Narrátor']");
+        Assert.Equal("Gábor", voice.Attributes["SapiName"].Value);
+        Assert.Equal("3", voice.Attributes["Rate"].Value);
+        Assert.Equal("-1", voice.Attributes["Pitch"].Value);
+        Assert.Equal("magyar (Magyarország)", voice.Attributes["Language"].Value);
+        Assert.NotNull(frmMain.documentSettingsXml.SelectSingleNode("Settings/DAISYExceptions/Exception[@Exception='ELTE'][@Language='magyar (Magyarország)']"));
+        Assert.Contains(TestMachine.Control<ListView>(dialog, "listView_Voices").Items.Cast<ListViewItem>(), i => i.Text == "Narrátor");
+    }
+
+    [Fact]
+    public void SettingsAddModifyAndRefuseDuplicates()
+    {
+        var dialog = new Frm_options();
+        var voices = frmMain.voiceGlobalSettingsXml.SelectSingleNode("Voices");
+
+        TestMachine.WhenShown<Frm_voiceadd_or_modify>(f => FillVoice(f, "Ági", "Gabi", 1));
+        TestMachine.Click(dialog, "button_Add");
+        Assert.Equal("1", voices.SelectSingleNode("Voice[@GivenName='Ági']").Attributes["Rate"].Value);
+
+        dialog.Show();
+        var list = TestMachine.Control<ListView>(dialog, "listView_Voices");
+        Control page = list;
+        while (!(page is TabPage)) page = page.Parent;
+        ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+        Application.DoEvents();
+        list.Items.Cast<ListViewItem>().First(i => i.Text == "Ági").Selected = true;
+        TestMachine.WhenShown<Frm_voiceadd_or_modify>(f =>
+        {
+            Assert.Equal("Ági", TestMachine.Control<TextBox>(f, "textBox_GivenName").Text);
+            Assert.Equal(1, TestMachine.Control<NumericUpDown>(f, "numericUpDown_Rate").Value);
+            FillVoice(f, "Ágnes", "Gábor", -4);
+        });
+        TestMachine.Click(dialog, "button_Modify");
+        Assert.Null(voices.SelectSingleNode("Voice[@GivenName='Ági']"));
+        Assert.Equal("-4", voices.SelectSingleNode("Voice[@GivenName='Ágnes']").Attributes["Rate"].Value);
+
+        // A name already used, or none at all, is refused and the dialog stays open.
+        int count = voices.ChildNodes.Count;
+        Func<string> duplicate = null, empty = null;
+        TestMachine.WhenShown<Frm_voiceadd_or_modify>(f =>
+        {
+            duplicate = TestMachine.NextMessageBox();
+            FillVoice(f, "Gabi", "Gabi", 0);
+            empty = TestMachine.NextMessageBox();
+            FillVoice(f, " ", "Gabi", 0);
+            f.Close();
+        });
+        TestMachine.Click(dialog, "button_Add");
+        Assert.Equal(Res("Msg_VoiceProfileExists"), duplicate());
+        Assert.Equal(Res("Msg_NoVoiceGivenName"), empty());
+        Assert.Equal(count, voices.ChildNodes.Count);
+
+        AddDaisyException("MTA");
+        TestMachine.Click(dialog, "button_DAISY_Add");
+        Assert.NotNull(frmMain.DAISYExceptionsXml.SelectSingleNode("Exceptions/Exception[@Exception='MTA']"));
+        Func<string> again = null;
+        TestMachine.WhenShown<Frm_DAISYExceptionsADDModify>(f =>
+        {
+            again = TestMachine.NextMessageBox();
+            TestMachine.Control<TextBox>(f, "textBox_Exception").Text = "MTA";
+            TestMachine.Click(f, "button_Ok");
+            f.Close();
+        });
+        TestMachine.Click(dialog, "button_DAISY_Add");
+        Assert.Equal(Res("Msg_ExceptionExists"), again());
+        Assert.Single(frmMain.DAISYExceptionsXml.SelectNodes("Exceptions/Exception[@Exception='MTA']").Cast<XmlNode>());
+    }
+
+    [Fact]
+    public void ExceptionDictionaryAddsAndModifies()
+    {
+        var dialog = new Frm_ExceptionDictionary();
+        TestMachine.WhenShown<Frm_ExceptionAddModify>(f =>
+        {
+            TestMachine.Control<TextBox>(f, "textBox_Original").Text = "kb";
+            TestMachine.Control<TextBox>(f, "textBox_ChangeTo").Text = "kb+";
+            TestMachine.Click(f, "button_Ok");
+        });
+        TestMachine.Click(dialog, "button_Add");
+
+        var tree = TestMachine.Control<TreeView>(dialog, "treeView1");
+        tree.SelectedNode = tree.Nodes["magyar (Magyarország)"].Nodes["kb"];
+        TestMachine.WhenShown<Frm_ExceptionAddModify>(f =>
+        {
+            TestMachine.Control<TextBox>(f, "textBox_ChangeTo").Text = "körülbelül";
+            TestMachine.Control<CheckBox>(f, "checkBox_WholeWord").Checked = true;
+            TestMachine.Click(f, "button_Ok");
+        });
+        TestMachine.Click(dialog, "button_Modify");
+        Assert.Equal("kb=körülbelül", tree.SelectedNode.Text);
+        TestMachine.Click(dialog, "button_Ok");
+
+        var saved = new XmlDocument();
+        saved.Load(frmMain.StrPathToExceptionsGlobalXml.Replace('\\', '/'));
+        var exception = saved.SelectSingleNode("Exceptions/Exception[@Original='kb']");
+        Assert.Equal("körülbelül", exception.Attributes["ChangeTo"].Value);
+        Assert.Equal("1", exception.Attributes["WholeWord"].Value);
+    }
+
+    [Fact]
+    public void WaveFileWritesSilenceThatReadsBack()
+    {
+        var path = Path.Combine(Path.GetTempPath(), "eltavan-silence.wav");
+        var wave = new WaveFile(1, 16, 22050);
+        wave.SetData(new byte[22050 * 2], 22050);
+        wave.WriteFile(path);
+
+        var bytes = File.ReadAllBytes(path);
+        Assert.Equal(bytes.Length - 8, BitConverter.ToInt32(bytes, 4));
+        using (var stream = new WaveLib.WaveStream(path))
+        {
+            Assert.Equal(22050, stream.Format.nSamplesPerSec);
+            Assert.Equal(16, stream.Format.wBitsPerSample);
+            Assert.Equal(1, stream.Format.nChannels);
+            Assert.Equal(44100, stream.Format.nAvgBytesPerSec);
+            Assert.Equal(22050 * 2, stream.Length);
+        }
+    }
+}
