@@ -1067,12 +1067,12 @@ namespace eltavan
                         }
                         // Text already collected in the sentence is spoken before the clip is
                         // inserted and remembered in audiostring. When the sentence closes, only
-                        // the rest is spoken. The file name is taken from the tag after a
-                        // fixed-length prefix, with the last character dropped.
+                        // the rest is spoken. The file name is taken from the tag after its
+                        // prefix 'Eltavan:InsertAudio File="', with the closing quote dropped.
                         if (currenttag.ToUpper().IndexOf("ELTAVAN:INSERTAUDIO") != -1 && start)
                         {
                             resid = frmMain.StrPathToUserSettingsDir + "\\" + frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml +
-                                "\\Files\\" + currenttag.Substring(22, currenttag.Length - 23);
+                                "\\Files\\" + currenttag.Substring(26, currenttag.Length - 27);
                             if (huge.Last().InnerText != "")
                             {
                                 mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle2(m.InnerText), sapilan), voicenode);
