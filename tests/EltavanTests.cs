@@ -13,7 +13,7 @@ using Xunit;
 
 public class EltavanTests
 {
-    static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+    static readonly string Bin = TestMachine.Bin;
 
     [Fact]
     public void ConvertsLatexToRtfWithSpokenFormulas()

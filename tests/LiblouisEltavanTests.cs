@@ -9,6 +9,12 @@ using Xunit;
 
 public class LiblouisEltavanTests
 {
+    public LiblouisEltavanTests()
+    {
+        // The fixed folder C:\liblouisdex\ is C:/liblouisdex/ of the working directory.
+        Environment.CurrentDirectory = TestMachine.Bin;
+    }
+
     static T Field<T>(object o, string name) =>
         (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).GetValue(o);
 
