@@ -184,12 +184,21 @@ namespace System.Speech.Synthesis
             var pcm = new MemoryStream();
             foreach (var part in promptBuilder.Parts)
             {
-                var input = part.AudioFile == null ? "-" : part.AudioFile.Replace('\\', '/');
-                byte[] sound = part.AudioFile != null ? null : Run("espeak-ng", string.Format(CultureInfo.InvariantCulture, "-v {0} -s {1} -a {2} -m --stdin --stdout",
-                    (part.Voice == null ? Voice : Find(part.Voice)).EspeakVoice, (int)Math.Round(175 * Math.Pow(3, rate / 10.0)), volume),
-                    Encoding.UTF8.GetBytes("<speak>" + part.Ssml + "</speak>"));
-                var raw = Run("sox", string.Format(CultureInfo.InvariantCulture, "{0}\"{1}\" -t raw -e signed-integer -b {2} -c {3} -r {4} -",
-                    sound != null ? "-t wav " : "", input, format.BitsPerSample, format.ChannelCount, format.SamplesPerSecond), sound);
+                byte[] sound = null;
+                string input;
+                if (part.AudioFile != null)
+                {
+                    input = "\"" + part.AudioFile.Replace('\\', '/') + "\"";
+                }
+                else
+                {
+                    sound = Run("espeak-ng", string.Format(CultureInfo.InvariantCulture, "-v {0} -s {1} -a {2} -m --stdin --stdout",
+                        (part.Voice == null ? Voice : Find(part.Voice)).EspeakVoice, (int)Math.Round(175 * Math.Pow(3, rate / 10.0)), volume),
+                        Encoding.UTF8.GetBytes("<speak>" + part.Ssml + "</speak>"));
+                    input = "-t wav -";
+                }
+                var raw = Run("sox", string.Format(CultureInfo.InvariantCulture, "{0} -t raw -e signed-integer -b {1} -c {2} -r {3} -",
+                    input, format.BitsPerSample, format.ChannelCount, format.SamplesPerSecond), sound);
                 pcm.Write(raw, 0, raw.Length);
             }
             if (waveFile != null)
