@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using eltavan;
@@ -15,7 +16,7 @@ public class DialogTests
         Assert.NotNull(TestMachine.MainForm);
     }
 
-    static string Res(string key) =>
+    internal static string Res(string key) =>
         new System.Resources.ResourceManager("eltavan.Properties.Resources", typeof(frmMain).Assembly).GetString(key);
 
     static void FillVoice(Frm_voiceadd_or_modify f, string name, string sapiName, int rate)
@@ -75,12 +76,13 @@ public class DialogTests
         TestMachine.WhenShown<Frm_voiceadd_or_modify>(f =>
         {
             Assert.Equal("Ági", TestMachine.Control<TextBox>(f, "textBox_GivenName").Text);
+            Assert.True(TestMachine.Control<TextBox>(f, "textBox_GivenName").ReadOnly);
             Assert.Equal(1, TestMachine.Control<NumericUpDown>(f, "numericUpDown_Rate").Value);
-            FillVoice(f, "Ágnes", "Gábor", -4);
+            FillVoice(f, "Ági", "Gábor", -4);
         });
         TestMachine.Click(dialog, "button_Modify");
-        Assert.Null(voices.SelectSingleNode("Voice[@GivenName='Ági']"));
-        Assert.Equal("-4", voices.SelectSingleNode("Voice[@GivenName='Ágnes']").Attributes["Rate"].Value);
+        Assert.Equal("-4", voices.SelectSingleNode("Voice[@GivenName='Ági']").Attributes["Rate"].Value);
+        Assert.Equal("Gábor", voices.SelectSingleNode("Voice[@GivenName='Ági']").Attributes["SapiName"].Value);
 
         // A name already used, or none at all, is refused and the dialog stays open.
         int count = voices.ChildNodes.Count;
@@ -112,6 +114,23 @@ public class DialogTests
         TestMachine.Click(dialog, "button_DAISY_Add");
         Assert.Equal(Res("Msg_ExceptionExists"), again());
         Assert.Single(frmMain.DAISYExceptionsXml.SelectNodes("Exceptions/Exception[@Exception='MTA']").Cast<XmlNode>());
+    }
+
+    [Fact]
+    public void NewDocumentTitleRefusesWhatFileNamesCannotHold()
+    {
+        var dialog = new Frm_new();
+        var title = TestMachine.Control<TextBox>(dialog, "textBox_Title");
+        var typed = new KeyPressEventArgs('/');
+        typeof(TextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(title, new object[] { typed });
+        Assert.True(typed.Handled);
+
+        // A pasted title passes the key filter; its dots are left out.
+        title.Text = "1. fejezet";
+        TestMachine.Click(dialog, "button_Ok");
+        var saved = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title");
+        Assert.Equal("1 fejezet", saved.InnerText);
+        saved.InnerText = "Névtelen";
     }
 
     [Fact]

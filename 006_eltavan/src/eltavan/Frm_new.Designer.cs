@@ -37,6 +37,7 @@ namespace eltavan
             this.textBox_Title.Name = "textBox_Title";
             this.textBox_Title.Size = new System.Drawing.Size(260, 20);
             this.textBox_Title.TabIndex = 0;
+            this.textBox_Title.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_Title_KeyPress);
             // 
             // button_Ok
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Media;
 using System.Windows.Forms;
 
 namespace eltavan
@@ -9,6 +10,8 @@ namespace eltavan
     /// </summary>
     public partial class Frm_new : Form
     {
+        public string strNotAllowedChars = "<>#&@{}*§'\"+!%/=\\[]?:;.";
+
         public Frm_new()
         {
             InitializeComponent();
@@ -19,10 +22,19 @@ namespace eltavan
         {
             frmMain.documentSettingsXml.RemoveAll();
             frmMain.CreateDocumentSettingsXml();
-            if (textBox_Title.Text.Trim() != "")
-                frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText = textBox_Title.Text.Trim();
+            if (textBox_Title.Text.Replace(".", "").Trim() != "")
+                frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText = textBox_Title.Text.Replace(".", "").Trim();
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        private void textBox_Title_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (strNotAllowedChars.Contains(e.KeyChar.ToString()))
+            {
+                SystemSounds.Beep.Play();
+                e.Handled = true;
+            }
         }
     }
 }

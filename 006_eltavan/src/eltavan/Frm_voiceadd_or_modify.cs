@@ -39,6 +39,7 @@ namespace eltavan
             if (voice != null)
             {
                 textBox_GivenName.Text = this.givenName;
+                textBox_GivenName.ReadOnly = true;
                 comboBox_SapiName.SelectedItem = voice.Attributes.GetNamedItem("SapiName").Value;
                 numericUpDown_Rate.Value = Convert.ToInt32(voice.Attributes.GetNamedItem("Rate").Value);
                 numericUpDown_Volume.Value = Convert.ToInt32(voice.Attributes.GetNamedItem("Volume").Value);
