@@ -958,7 +958,7 @@ namespace eltavan
       #endregion
 
       #region Áthelyezzük a program alap adatkonyvarát a dek-fájlból kicsomagolt dekbe
-      if (Directory.Exists(StrPathToUserSettingsDir + "\\dek\\"))
+      if (Directory.Exists(StrPathToUserSettingsDir + "\\Dek\\"))
       {
         try
         {
@@ -3069,7 +3069,7 @@ namespace eltavan
     private void toolStripButton3_Click(object sender, EventArgs e)
     {
       IHTMLTxtRange iTextValasztott = doc.selection.createRange() as IHTMLTxtRange;
-      FindActiveVoice();
+      strActiveVoiceForSample = FindActiveVoice();
       if (iTextValasztott.text == "" || iTextValasztott.text == null)
       {
         iTextValasztott.moveEnd("word", 30);
