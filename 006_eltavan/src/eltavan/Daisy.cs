@@ -296,7 +296,7 @@ namespace eltavan
         /// </summary>
         private void makesmiltags(XmlDocument smildoc, XmlNode seq, int index, string xmlid, string smilid, string filename, string audiofile, string beginTime, string endTime, bool onlyText)
         {
-            if (beginTime != endTime)
+            if (beginTime != endTime || onlyText)
             {
                 XmlNode par = smildoc.CreateElement("par");
                 makeAttrs2(smildoc, par, new List<List<string>>() { new List<string>() { "id" }, new List<string>() { smilid + "_" + index.ToString() } });
@@ -1630,7 +1630,7 @@ namespace eltavan
                         sumTime = sumTime + totalTime;
                         totalTime = TimeSpan.Zero;
                         yndd.RemoveAt(1);
-                        yndd.Add(writeTimeSpan(sumTime));
+                        yndd.Insert(1, writeTimeSpan(sumTime));
                         xdoc = new XmlDocument();
                         xdoc.XmlResolver = null;
                         xd = xdoc.CreateXmlDeclaration("1.0", "utf-8", null);
@@ -1690,11 +1690,10 @@ namespace eltavan
                 torzs.AppendChild(body);
                 xdoc.AppendChild(torzs);
                 xdoc.Save(workfolder + filenames.ElementAt(1).ElementAt(3));
-                // dtb:totalTime is taken from absTime, which is only compared with the last part's
-                // length here.
-                if (totalTime > absTime)
+                // dtb:totalTime is the length of the whole book: the parts before plus the last one.
+                if (sumTime + totalTime > absTime)
                 {
-                    absTime = totalTime;
+                    absTime = sumTime + totalTime;
                 }
                 List<string> xndd4 = new List<string>() { "Identifier", "Title", "Publisher", "Date", "Format", "Language", "Creator" };
                 List<string> yndd4 = new List<string>() { id, title, "LUMENPRESS", frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerText, "ANSI/NISO Z39.86-2005", lan, auth };
