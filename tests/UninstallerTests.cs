@@ -68,9 +68,12 @@ public class UninstallerTests : IDisposable
     [InlineData("button_no", false)]
     public void WithZoomTextAsksFirst(string button, bool uninstalls)
     {
+        string folder = Directory.CreateDirectory(Path.Combine(work, "ZoomText", "sub")).Parent.FullName;
+        File.WriteAllBytes(Path.Combine(folder, "a"), new byte[12000]);
+        File.WriteAllBytes(Path.Combine(folder, "sub", "b"), new byte[345]);
         using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ai Squared\ZoomText Xtra\10.1\Settings\Reader"))
         {
-            key.SetValue("Program Directory", TestMachine.Bin);
+            key.SetValue("Program Directory", folder);
         }
 
         var form = Start();
@@ -83,6 +86,6 @@ public class UninstallerTests : IDisposable
         Assert.Equal(uninstalls, lines.Contains(Msiexec));
         Assert.Contains(lines, l => l.StartsWith("/C choice"));
         Assert.Contains("ZoomText Xtra OK", Log);
-        Assert.Contains(TestMachine.Bin.TrimEnd('/') + " OK size: ", Log);
+        Assert.Contains(folder + " OK size: 12345 bytes --> 0.012Mb ---  files: 2", Log);
     }
 }

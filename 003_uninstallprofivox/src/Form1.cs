@@ -197,6 +197,7 @@ namespace uninstallprofivox
               DirectoryInfo dis = new DirectoryInfo(jawspath);
               rbt.AppendText(dis.ToString() + " OK size: ");
               jawssize = DirSize(dis);
+              DirFilesCount(dis);
               // Converts bytes to decimal megabytes, e.g. 52428800 bytes becomes 52.4288.
               jawssize2 = (float)jawssize / 1000000;
               rbt.AppendText(jawssize.ToString() + " bytes --> " + jawssize2.ToString().Remove(5) + "Mb --- files: " + filesnumber.ToString() + "\n");
@@ -268,6 +269,7 @@ namespace uninstallprofivox
               DirectoryInfo dis = new DirectoryInfo(magicpath);
               rbt.AppendText(dis.ToString() + " OK size: ");
               magicsize = DirSize(dis);
+              DirFilesCount(dis);
               magicsize2 = (float)magicsize / 1000000;
               rbt.AppendText(magicsize.ToString() + " bytes --> " + magicsize2.ToString().Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
@@ -338,6 +340,7 @@ namespace uninstallprofivox
               DirectoryInfo dis = new DirectoryInfo(zoomtextpath);
               rbt.AppendText(dis.ToString() + " OK size: ");
               zoomtextsize = DirSize(dis);
+              DirFilesCount(dis);
               zoomtextsize2 = (float)zoomtextsize / 1000000;
               rbt.AppendText(zoomtextsize.ToString() + " bytes --> " + zoomtextsize2.ToString().Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
