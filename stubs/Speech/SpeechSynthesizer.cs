@@ -34,22 +34,18 @@ namespace System.Speech.AudioFormat
 
 namespace System.Speech.Synthesis
 {
-    public enum VoiceGender { NotSet, Male, Female, Neutral }
-
     public class VoiceInfo
     {
-        internal VoiceInfo(string name, string culture, VoiceGender gender, string espeakVoice)
+        internal VoiceInfo(string name, string culture, string espeakVoice)
         {
             Name = name;
             Culture = CultureInfo.GetCultureInfo(culture);
-            Gender = gender;
             EspeakVoice = espeakVoice;
             Description = name + " - " + Culture.NativeName;
         }
 
         public string Name { get; private set; }
         public CultureInfo Culture { get; private set; }
-        public VoiceGender Gender { get; private set; }
         public string Description { get; private set; }
         internal string EspeakVoice { get; private set; }
     }
@@ -59,11 +55,9 @@ namespace System.Speech.Synthesis
         internal InstalledVoice(VoiceInfo info)
         {
             VoiceInfo = info;
-            Enabled = true;
         }
 
         public VoiceInfo VoiceInfo { get; private set; }
-        public bool Enabled { get; set; }
     }
 
     public class PromptBuilder
@@ -111,8 +105,8 @@ namespace System.Speech.Synthesis
         /// <summary>The voices the program expects, each spoken by an espeak-ng voice.</summary>
         private static readonly VoiceInfo[] Voices =
         {
-            new VoiceInfo("Gabi", "hu-HU", VoiceGender.Female, "hu+f3"),
-            new VoiceInfo("Gábor", "hu-HU", VoiceGender.Male, "hu+m3"),
+            new VoiceInfo("Gabi", "hu-HU", "hu+f3"),
+            new VoiceInfo("Gábor", "hu-HU", "hu+m3"),
         };
 
         private int rate;

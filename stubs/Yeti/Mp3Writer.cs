@@ -23,14 +23,12 @@ namespace Yeti.Lame
         public const uint MPEG1 = 1;
         public const uint MPEG2 = 0;
 
-        public uint dwSampleRate;
         public uint dwBitrate;
         public uint dwMpegVersion;
         public LAME_QUALITY_PRESET nPreset = LAME_QUALITY_PRESET.LQP_NORMAL_QUALITY;
 
         public LHV1(WaveFormat format)
         {
-            dwSampleRate = (uint)format.nSamplesPerSec;
             // MPEG-1 covers 32, 44.1 and 48 kHz; lower rates are MPEG-2.
             dwMpegVersion = format.nSamplesPerSec >= 32000 ? MPEG1 : MPEG2;
             dwBitrate = dwMpegVersion == MPEG1 ? 128u : 64u;
