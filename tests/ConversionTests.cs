@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Linq;
+using System.Configuration;
 using eltavan;
 using Xunit;
 
@@ -13,7 +20,7 @@ public class ConversionTests
         Assert.NotNull(TestMachine.MainForm);
     }
 
-    static XmlNode Voice => frmMain.voiceGlobalSettingsXml.SelectSingleNode("Voices/Voice[@GivenName='Gabi']");
+    static string Title => frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText;
 
     static TimeSpan Duration(string mp3)
     {
@@ -23,52 +30,115 @@ public class ConversionTests
         }
     }
 
-    [Fact]
-    public void SapiMp3WriterSpeaksTagsAndAddsSilence()
+    static XDocument Load(string path)
     {
-        var mp3 = Path.Combine(Path.GetTempPath(), "eltavan-sapi.mp3");
-        File.Delete(mp3);
-        var writer = new SapiMp3Writer();
-
-        var elapsed = writer.WriteToMp3File(1, "Jó napot kívánok, ez egy magyar mondat.", Voice, mp3);
-
-        var spoken = Duration(mp3);
-        Assert.True(spoken > TimeSpan.FromSeconds(1), spoken.ToString());
-        Assert.True(elapsed > TimeSpan.FromSeconds(1), elapsed.ToString());
-        using (var file = TagLib.File.Create(mp3))
+        using (var reader = XmlReader.Create(path, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
         {
-            Assert.Equal(96, file.Properties.AudioBitrate);
-            Assert.Equal(22050, file.Properties.AudioSampleRate);
+            return XDocument.Load(reader);
         }
+    }
 
-        writer.TagMp3File(3, mp3);
-        using (var file = TagLib.File.Create(mp3))
+    static TimeSpan Meta(string file, string name)
+    {
+        return TimeSpan.Parse(Load(file).Descendants().First(e => e.Name.LocalName == "meta" && (string)e.Attribute("name") == name).Attribute("content").Value);
+    }
+
+    /// <summary>Runs a conversion as the menu does, and closes its closing message.</summary>
+    static void RunConversion(string format, string destination, HtmlElement body)
+    {
+        // The worker reports back to the window's thread, as it does under Application.Run.
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        // Every message box is closed, so that an error on the worker's side fails the test.
+        var messages = new List<string>();
+        EventHandler idle = (sender, e) => messages.AddRange(Application.OpenForms.Cast<Form>()
+            .Where(f => f.Visible && TestMachine.IsMessageBox(f)).ToList().Select(TestMachine.CloseMessageBox));
+        Application.Idle += idle;
+        new Frm_Processing(format, destination, false, body).ShowDialog();
+        Application.Idle -= idle;
+        Assert.Equal(DialogTests.Res("msg_successfullyconverted"), string.Join(" | ", messages));
+    }
+
+    /// <summary>The MP3 menu's conversion into a folder, of an editor whose body holds html.</summary>
+    static string[] ConvertToMp3(string folder, string html)
+    {
+        var body = Answering.Of(typeof(mshtml.IHTMLElement), (name, args) => name == "get_innerHTML" ? html : throw new NotSupportedException(name));
+        frmMain.doc = (mshtml.IHTMLDocument2)Answering.Of(typeof(mshtml.IHTMLDocument2), (name, args) => name == "get_body" ? body : throw new NotSupportedException(name));
+        RunConversion("Mp3", Path.Combine(TestMachine.UserData, folder) + "\\" + Title, null);
+        return Directory.GetFiles(Path.Combine(TestMachine.UserData, folder, Title)).OrderBy(f => f).ToArray();
+    }
+
+    /// <summary>The DAISY menu's conversion of an editor whose body holds html; gives the book's folder.</summary>
+    static string ConvertToDaisy(string folder, string html, bool textOnly)
+    {
+        var element = Answering.Of(Type.GetType("Mono.WebBrowser.DOM.IElement, Mono.WebBrowser"), (name, args) =>
         {
-            Assert.Equal("Névtelen", file.Tag.Title);
-            Assert.Equal("Névtelen", file.Tag.Album);
-            Assert.Equal(3u, file.Tag.Track);
-            Assert.Equal(new[] { "AudioBook" }, file.Tag.Genres);
-            Assert.Equal("ELTAVAN 2.0.0.0", file.Tag.Conductor);
+            if (name == "get_InnerHTML") return html;
+            if (name == "get_TagName") return "BODY";
+            if (name != "set_InnerHTML") throw new NotSupportedException(name);
+            html = (string)args[0];
+            return null;
+        });
+        var body = (HtmlElement)typeof(HtmlElement).GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance)[0].Invoke(new[] { null, null, element });
+        var settings = (ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("eltavan.Properties.EltavanSettings").GetProperty("Default").GetValue(null, null);
+        settings["CreateTextOnlyDAISY"] = textOnly;
+        try
+        {
+            RunConversion("DAISY", Path.Combine(TestMachine.UserData, folder), body);
         }
-
-        writer.InsertSilenceIntoMp3(1, 2, mp3);
-        var longer = Duration(mp3) - spoken;
-        Assert.InRange(longer.TotalSeconds, 1.8, 2.3);
+        finally
+        {
+            settings["CreateTextOnlyDAISY"] = false;
+        }
+        return Path.Combine(TestMachine.UserData, folder, Title);
     }
 
     [Fact]
-    public void DaisyMp3WriterReturnsGrowingTimes()
+    public void Mp3JobSplitsAtBreakPointsAndPauses()
     {
-        var mp3 = Path.Combine(Path.GetTempPath(), "eltavan-daisy.mp3");
-        File.Delete(mp3);
-        var writer = new DaisyMp3Writer(0, mp3);
+        const string first = "<P>Ez az első rész.</P>", second = "<Eltavan:BreakPoint></Eltavan:BreakPoint><P>Ez a második.</P>";
+        var plain = ConvertToMp3("mp3-plain", first + second);
+        var paused = ConvertToMp3("mp3-paused", first + "<Eltavan:Pause Seconds=\"2\"></Eltavan:Pause>" + second);
 
-        var first = writer.WriteToMp3File("Ez az első mondat.", Voice);
-        var second = writer.WriteToMp3File("Ez pedig a második, egy kicsit hosszabb mondat.", Voice);
+        Assert.Equal(new[] { "001 - " + Title + ".mp3", "002 - " + Title + ".mp3" }, paused.Select(Path.GetFileName));
+        Assert.InRange((Duration(paused[0]) - Duration(plain[0])).TotalSeconds, 1.8, 2.3);
+        Assert.Equal(Duration(plain[1]), Duration(paused[1]));
+        using (var file = TagLib.File.Create(paused[1]))
+        {
+            Assert.Equal(Title + ", 2. fájl", file.Tag.Title);
+            Assert.Equal(2u, file.Tag.Track);
+            Assert.Equal("ELTAVAN 2.0.0.0", file.Tag.Conductor);
+        }
+    }
 
-        Assert.True(first > TimeSpan.FromSeconds(0.5), first.ToString());
-        Assert.True(second > first + TimeSpan.FromSeconds(1), first + " " + second);
-        Assert.Equal(Duration(mp3), second);
+    [Fact]
+    public void DaisyJobTimesItsPartsAndLinksTextOnlyBooks()
+    {
+        const string html = "<H1>Első fejezet</H1><P>Ez az első bekezdés.</P><H2>Egy alfejezet</H2>"
+            + "<P><Eltavan:Sapi SelectedVoice=\"Gábor\"></Eltavan:Sapi>Ezt Gábor mondja.</P><H1>Második fejezet</H1><P>Ez a második fejezet.</P>";
+
+        var book = ConvertToDaisy("daisy", html, false);
+        var smils = Directory.GetFiles(book, "*.smil").OrderBy(f => f).ToArray();
+        var mp3s = Directory.GetFiles(book, "*.mp3").OrderBy(f => f).ToArray();
+        Assert.True(smils.Length > 2, smils.Length.ToString());
+        Assert.Equal(smils.Length, mp3s.Length);
+        var elapsed = TimeSpan.Zero;
+        for (int i = 0; i < smils.Length; i++)
+        {
+            // Each part starts where the ones before it end; the generator stays in its place.
+            Assert.InRange((Meta(smils[i], "dtb:totalElapsedTime") - elapsed).TotalSeconds, -0.25, 0.25);
+            Assert.Contains(Load(smils[i]).Descendants(), e => (string)e.Attribute("name") == "dtb:generator" && (string)e.Attribute("content") == "ELTAVAN 2.0");
+            elapsed += Duration(mp3s[i]);
+        }
+        Assert.InRange((Meta(Directory.GetFiles(book, "*.opf").Single(), "dtb:totalTime") - elapsed).TotalSeconds, -0.25, 0.25);
+
+        // A text-only book: every link from the text and the navigation reaches a par of its SMIL.
+        var textOnly = ConvertToDaisy("daisy-text", html, true);
+        var smil = Load(Directory.GetFiles(textOnly, "*.smil").Single());
+        var ids = smil.Descendants().Where(e => e.Name.LocalName == "par").Select(e => (string)e.Attribute("id")).ToList();
+        var links = Directory.GetFiles(textOnly, "*.xml").Concat(Directory.GetFiles(textOnly, "*.ncx"))
+            .SelectMany(f => Load(f).Descendants().Attributes()).Where(a => a.Value.Contains(".smil#")).Select(a => a.Value.Split('#')[1]).ToList();
+        Assert.NotEmpty(links);
+        Assert.All(links, id => Assert.Contains(id, ids));
     }
 
     [Fact]

@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -89,12 +91,20 @@ static class TestMachine
     public static Func<string> NextMessageBox()
     {
         string text = null;
-        WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
-        {
-            text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            f.Close();
-        });
+        WhenShown(IsMessageBox, f => text = CloseMessageBox(f));
         return () => text;
+    }
+
+    public static bool IsMessageBox(Form form)
+    {
+        return form.GetType().Name == "MessageBoxForm";
+    }
+
+    public static string CloseMessageBox(Form box)
+    {
+        var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        box.Close();
+        return text;
     }
 
     public static T Control<T>(object form, string name)
@@ -106,5 +116,30 @@ static class TestMachine
     public static void Click(object form, string button)
     {
         typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control<Button>(form, button), new object[] { EventArgs.Empty });
+    }
+}
+
+/// <summary>
+/// An object of an interface type that answers only the given members, by their method names
+/// (get_X, set_X): the editor's part that the browser hands over on Windows.
+/// </summary>
+class Answering : RealProxy
+{
+    readonly Func<string, object[], object> answer;
+
+    Answering(Type type, Func<string, object[], object> answer) : base(type)
+    {
+        this.answer = answer;
+    }
+
+    public static object Of(Type type, Func<string, object[], object> answer)
+    {
+        return new Answering(type, answer).GetTransparentProxy();
+    }
+
+    public override IMessage Invoke(IMessage msg)
+    {
+        var call = (IMethodCallMessage)msg;
+        return new ReturnMessage(answer(call.MethodName, call.Args), null, 0, call.LogicalCallContext, call);
     }
 }
