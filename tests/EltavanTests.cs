@@ -87,10 +87,18 @@ public class EltavanTests
 
         brl["brailleEncoding"] = "unicode";
         Assert.Equal("unicode", brl.ToDictionary()["brailleEncoding"]);
+        // The default entry of the value list keeps its key.
+        Assert.Equal(new[] { "usaBraille", "euroBraille", "unicode" }, brl.GetParam("brailleEncoding").GetValues().Select(i => i.Key).ToArray());
         Assert.Equal("brailleEncoding=unicode", brl.GetParam("brailleEncoding").Param);
         // The value survives a round trip through XML.
         var again = new XParamsCollection(brl.Xml);
         Assert.Equal("unicode", again["brailleEncoding"]);
+
+        // A parameter built in code, with no value chosen, reports its default.
+        var param = new XParam("Kimenet", "out");
+        param.Add(new XItem { DisplayName = "UTF8", Key = "utf8" });
+        Assert.Equal("utf8", param.Value.Key);
+        Assert.Equal("out=utf8", param.Param);
     }
 
     [Theory]

@@ -34,8 +34,8 @@ namespace Eltavan.Math.Mathml
 
         public XItem Value
         {
-            // An empty value key means no explicit choice, so the default is reported instead.
-            get { return _value.Key != "" ? _value : Default; }
+            // An empty or missing value key means no explicit choice, so the default is reported instead.
+            get { return !string.IsNullOrEmpty(_value.Key) ? _value : Default; }
             set { _value = value; }
         }
 
@@ -103,7 +103,7 @@ namespace Eltavan.Math.Mathml
                 // Name and value wrap an inner "i" element; every listed value needs a "d"
                 // attribute holding true or false, or parsing fails.
                 this.Name.Xml = x.Element(xItemName).Element("i");
-                this.Value.Xml = x.Element(xItemValue).Element("i");
+                this._value.Xml = x.Element(xItemValue).Element("i");
 
                 foreach (var i in x.Element(xValues).Elements())
                 {
@@ -148,7 +148,7 @@ namespace Eltavan.Math.Mathml
             {
                 // Yields "key=valuekey", falling back to the default key; with no values added and
                 // no value set, Default is null and this throws.
-                return string.Format("{0}={1}", Name.Key, _value.Key == "" ? Default.Key : _value.Key);
+                return string.Format("{0}={1}", Name.Key, string.IsNullOrEmpty(_value.Key) ? Default.Key : _value.Key);
             }
         }
     }

@@ -113,9 +113,9 @@ namespace Eltavan.Math.Mathml
         public string this[string k]
         {
             get { return GetParam(k).Value.Key; }
-            // Writes into the stored value item; if that item is shared with a value list entry,
-            // the entry changes too.
-            set { GetParam(k).Value.Key = value; }
+            // A new value item, so that the default entry of the value list, which Value reports
+            // while no value is chosen, is never written through.
+            set { GetParam(k).Value = new XItem { Key = value }; }
         }
 
         public Dictionary<string, string> ToDictionary()
