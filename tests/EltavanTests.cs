@@ -18,10 +18,15 @@ public class EltavanTests
     [Fact]
     public void ConvertsLatexToRtfWithSpokenFormulas()
     {
-        // LatexAccess finds its converters beside the program, so the example program runs it.
-        var tex = Path.Combine(Path.GetTempPath(), "proba.tex");
+        // LatexAccess finds its converters beside the program, so the example program runs it,
+        // with a temporary folder whose name holds a space.
+        var temp = Path.Combine(Path.GetTempPath(), "eltavan proba");
+        if (Directory.Exists(temp)) Directory.Delete(temp, true);
+        Directory.CreateDirectory(temp);
+        var tex = Path.Combine(temp, "proba.tex");
         File.WriteAllText(tex, "\\documentclass{article}\n\\usepackage[latin2]{inputenc}\n\\begin{document}\nÁrvíztűrő képlet: $x^2+1$.\n\\begin{equation}\n\\sqrt{a} = b \\label{eq:egy}\n\\end{equation}\n\\end{document}\n", Encoding.GetEncoding("iso-8859-2"));
         var info = new ProcessStartInfo("mono", "EltavanExample.exe \"" + tex + "\"") { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true };
+        info.EnvironmentVariables["TMPDIR"] = temp;
         string output;
         using (var p = Process.Start(info))
         {
@@ -33,9 +38,15 @@ public class EltavanTests
         var rtf = File.ReadAllText(rtfPath);
         Assert.StartsWith("{\\rtf1", rtf);
         Assert.Contains("\\u193?rv\\u237?zt\\u369?r\\u337?", rtf);
-        Assert.Contains("x a k\\u246?vetkez\\u337? hatv\\u225?nyon 2 plusz 1", rtf);
+        Assert.Contains("k\\u233?plet: x a k\\u246?vetkez\\u337? hatv\\u225?nyon 2 plusz 1", rtf);
         Assert.Contains("n\\u233?gyzetgy\\u246?k a egyenl\\u337? b", rtf);
         Assert.DoesNotContain("dexchb", rtf);
+    }
+
+    [Fact]
+    public void FailedLatexConversionReachesTheCaller()
+    {
+        Assert.Throws<FileNotFoundException>(() => new LatexAccess().ConvertFile(Path.Combine(Bin, "nincs.tex")));
     }
 
     static IList Nodes(string text)

@@ -26,6 +26,7 @@ namespace Eltavan.Math.Latex
         private readonly string docEndStr = @"\end{document}";
         private Process Converter = new Process();
         private bool ConverterOpened = false;
+        private Exception error;
 
         private string inFile { get; set; }
 
@@ -133,7 +134,7 @@ namespace Eltavan.Math.Latex
             // This encoding is set after Start, so it does not affect the running process; the
             // readers below set UTF-8 themselves.
             Converter.StartInfo.StandardOutputEncoding = Encoding.UTF8;
-            write = new StreamWriter(Converter.StandardInput.BaseStream, Encoding.UTF8);
+            write = new StreamWriter(Converter.StandardInput.BaseStream, new UTF8Encoding(false));
             read = new StreamReader(Converter.StandardOutput.BaseStream, Encoding.UTF8);
         }
 
@@ -211,13 +212,13 @@ namespace Eltavan.Math.Latex
                 // delimiter; the delimiters are not copied back.
                 r += t.Substring(ep, n.Start - n.Type.Begin.Length - ep);
                 // Splitting on '\r' and '\n' separately gives empty pieces between CRLF pairs;
-                // each piece still goes through LAConvert.
+                // each piece still goes through LAConvert, and the pieces are joined by spaces.
                 var s = n.Text.Split("\r\n".ToArray());
                 var nt = "";
                 for (int i = 0; i < s.Count(); i++)
                 {
                     var sn = s[i];
-                    nt += LAConvert(sn);
+                    nt += (i > 0 ? " " : "") + LAConvert(sn);
                 }
 
                 Log.Write(string.Format("{0} {1}", ep, n.Start - n.Type.End.Length - ep));
@@ -266,8 +267,17 @@ namespace Eltavan.Math.Latex
             read.Close();
             Log.Write(string.Format("line: {0}", line));
             // Only the first output line is returned, and the process is killed to release it
-            // before the next call.
-            Converter.Kill();
+            // before the next call, unless it has ended, or is ending, after its answer.
+            try
+            {
+                Converter.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
             ConverterOpened = false;
             return line;
         }
@@ -282,14 +292,21 @@ namespace Eltavan.Math.Latex
             inFile = fname;
             // The conversion runs on a worker thread so that the modal dialog can show progress
             // and offer Cancel.
-            Thread t = new Thread(ConvertFileSync);
-            t.Start();
+            // A failure of the worker is kept for the caller, and the dialog is closed. The worker
+            // starts once the dialog shows, so that it can always close it.
+            Thread t = new Thread(() => { try { ConvertFileSync(); } catch (Exception e) when (!(e is ThreadAbortException)) { error = e; frmp.CloseDialog(); } });
+            frmp.Shown += (s, e) => t.Start();
             if (frmp.ShowDialog() == DialogResult.Cancel)
             {
                 // After cancelling, the worker is aborted and the caller gets an exception instead
                 // of a file name.
                 t.Abort();
                 throw new Exception("A betöltést a felhasználó megszakította");
+            }
+
+            if (error != null)
+            {
+                throw error;
             }
 
             return outFile;
@@ -389,12 +406,13 @@ namespace Eltavan.Math.Latex
             p.StartInfo.FileName = l2r + @"\l2r.bat";
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.UseShellExecute = false;
-            p.StartInfo.Arguments = fName;
+            p.StartInfo.Arguments = "\"" + fName + "\"";
             // The script finds its own folder and config through these environment variables.
             p.StartInfo.EnvironmentVariables.Add("l2rpath", l2r);
             p.StartInfo.EnvironmentVariables.Add("rtfpath", string.Format("{0}\\cfg", l2r));
             p.Start();
             p.WaitForExit();
+            p.Dispose();
         }
 
         private bool isDocBegin(string t)
