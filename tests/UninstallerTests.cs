@@ -75,6 +75,11 @@ public class UninstallerTests : IDisposable
         {
             key.SetValue("Program Directory", folder);
         }
+        // Versions without the Settings\Reader key beside the installed one.
+        foreach (var version in new[] { "9.0", "10.0", "11.0" })
+        {
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ai Squared\ZoomText Xtra\" + version).Close();
+        }
 
         var form = Start();
         Assert.True(form.Visible);

@@ -200,7 +200,7 @@ namespace uninstallprofivox
               DirFilesCount(dis);
               // Converts bytes to decimal megabytes, e.g. 52428800 bytes becomes 52.4288.
               jawssize2 = (float)jawssize / 1000000;
-              rbt.AppendText(jawssize.ToString() + " bytes --> " + jawssize2.ToString().Remove(5) + "Mb --- files: " + filesnumber.ToString() + "\n");
+              rbt.AppendText(jawssize.ToString() + " bytes --> " + jawssize2.ToString("0.0000").Remove(5) + "Mb --- files: " + filesnumber.ToString() + "\n");
             }
             else
             {
@@ -271,7 +271,7 @@ namespace uninstallprofivox
               magicsize = DirSize(dis);
               DirFilesCount(dis);
               magicsize2 = (float)magicsize / 1000000;
-              rbt.AppendText(magicsize.ToString() + " bytes --> " + magicsize2.ToString().Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
+              rbt.AppendText(magicsize.ToString() + " bytes --> " + magicsize2.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
             else
             {
@@ -329,8 +329,9 @@ namespace uninstallprofivox
           if(!ok)
           {
             // The install directory is read from a nested Settings\Reader key rather than from a
-            // Target value.
+            // Target value; a subkey without it is passed over.
             RegistryKey q = p.OpenSubKey(s + @"\Settings\Reader");
+            if (q == null) continue;
 
             zoomtextpath = q.GetValue("Program Directory") as string;
             rbt.AppendText(zoomtextpath + "\n");
@@ -342,7 +343,7 @@ namespace uninstallprofivox
               zoomtextsize = DirSize(dis);
               DirFilesCount(dis);
               zoomtextsize2 = (float)zoomtextsize / 1000000;
-              rbt.AppendText(zoomtextsize.ToString() + " bytes --> " + zoomtextsize2.ToString().Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
+              rbt.AppendText(zoomtextsize.ToString() + " bytes --> " + zoomtextsize2.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
             else
             {
