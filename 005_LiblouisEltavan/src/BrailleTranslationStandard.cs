@@ -128,8 +128,8 @@ namespace LiblouisEltavan
           default: //propertyvalue
             if(item != null)
             {
-              // Splits on the first '=' only, so values may contain '='; the untrimmed line is
-              // split, so the value keeps its surrounding spaces.
+              // Splits on the first '=' only, so values may contain '='; key and value are both
+              // trimmed.
               var properties = line0.Split(new[] { '=' }, 2);
               var propertyKey = properties[0].Trim();
               if(propertyKey == string.Empty)
@@ -140,9 +140,8 @@ namespace LiblouisEltavan
               {
                 throw new Exception(string.Format("GetBrailleTranslationStandards: nincs egyenlőségjel a tulajdonság-definíciós sorban! Fájl: {0}, sor: {1}.", brailleStandardsFilePath, actualLine));
               }
-              // Value is stored untrimmed; "id = x" yields " x", which would not match a plain "x"
-              // lookup.
-              var propertyValue = properties[1];
+              // "id = x" yields "x", which matches a plain "x" lookup.
+              var propertyValue = properties[1].Trim();
               counter++;
               // A repeated key overwrites the earlier value and still increments the counter.
               if(propertyKey == "id")
