@@ -63,7 +63,7 @@ namespace eltavan
                 .Replace("&rdquo;", "”")
                 .Replace("&lsquo;", "‘")
                 .Replace("&rsquo;", "’")
-                .Replace("&laquo;", "« \n--------------------------------------------------------------------------------\n»  ")
+                .Replace("&laquo;", "«")
                 .Replace("&amp;", "&")
                 .Replace("&cent;", "¢")
                 .Replace("&copy;", "©")
@@ -73,7 +73,7 @@ namespace eltavan
                 .Replace("&micro;", "µ")
                 .Replace("&middot;", "·")
                 .Replace("&para;", "¶")
-                .Replace(" &plusmn;", "±")
+                .Replace("&plusmn;", "±")
                 .Replace("&euro;", "€")
                 .Replace("&pound;", "£")
                 .Replace("&reg;", "®")
@@ -146,8 +146,8 @@ namespace eltavan
                             ))
                         {
                             // The replacement is done in place with Remove and Insert. The next
-                            // search starts at i + 1, so a ChangeTo that itself contains Original
-                            // is not replaced again at the same position.
+                            // search starts after the inserted ChangeTo, so a ChangeTo that itself
+                            // contains Original is not replaced again.
                             strreturn = strreturn.Remove(
                                 i,
                                 node.Attributes.GetNamedItem("Original").InnerXml.Length
@@ -156,6 +156,7 @@ namespace eltavan
                                 i,
                                 node.Attributes.GetNamedItem("ChangeTo").InnerXml
                                 );
+                            i += node.Attributes.GetNamedItem("ChangeTo").InnerXml.Length - 1;
                         }
                         if (node.Attributes.GetNamedItem("Capital").InnerXml == "1")
                         {
@@ -473,8 +474,8 @@ namespace eltavan
             XmlNode navlabel = ncxdoc.CreateElement("navLabel");
             XmlNode navtext = ncxdoc.CreateElement("text");
             string innertext = "";
-            // Strips markup from the label. Every "<...>" run is skipped, and the text left is
-            // placed with InnerXml, so entities already in it stay entities.
+            // Strips markup from the label. Every "<...>" run is skipped, and the text left, with
+            // its entities decoded, is placed as text.
             for (int i = 0; i < text.Length; i++)
             {
                 while (i < text.Length && text[i] == '<')
@@ -488,7 +489,7 @@ namespace eltavan
                 if (i < text.Length) 
                     innertext += text[i];
             }
-            navtext.InnerXml = innertext.Trim();
+            navtext.InnerText = System.Net.WebUtility.HtmlDecode(innertext.Trim());
             navlabel.AppendChild(navtext);
             navpoint.AppendChild(navlabel);
             XmlNode navcontent = ncxdoc.CreateElement("content");
@@ -1075,7 +1076,7 @@ namespace eltavan
                                 "\\Files\\" + currenttag.Substring(26, currenttag.Length - 27);
                             if (huge.Last().InnerText != "")
                             {
-                                mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle2(m.InnerText), sapilan), voicenode);
+                                mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle2(huge.Last().InnerText), sapilan), voicenode);
                                 audiostring += AudioHandle2(huge.Last().InnerText);
                             }
                             mp3writer.insertAudioIntoMp3(resid);
@@ -1134,6 +1135,27 @@ namespace eltavan
                             }
                             else
                             {
+                                // A sentence that still holds text when its cell or table closes
+                                // is closed and spoken first, as at a paragraph's end.
+                                if (huge.Last().InnerXml != "")
+                                {
+                                    m = huge.Last();
+                                    makeAttrs(doc, m, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(3));
+                                    if (!onlyText)
+                                    {
+                                        begintime = writeTimeSpan(totalTime);
+                                        totalTime = mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle(m.InnerText), sapilan), voicenode);
+                                        makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
+                                            begintime, writeTimeSpan(totalTime), false);
+                                    }
+                                    else
+                                    {
+                                        makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
+                                            "", "", true);
+                                    }
+                                    huge.ElementAt(huge.Count - 2).AppendChild(m);
+                                    index++;
+                                }
                                 huge.Remove(huge.Last());
                                 huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
                                 huge.Remove(huge.Last());
@@ -1197,6 +1219,10 @@ namespace eltavan
                                 }
                                 if (which.newtag != "li")
                                 {
+                                    // Opening ol or ul decides whether its items get spoken
+                                    // numbers ("1. ", "2. "), counted from 1.
+                                    listIsNumbered = (which.newtag == "ol");
+                                    ol_counter = 1;
                                     m = doc.CreateElement("list");
                                     XmlAttribute attr = doc.CreateAttribute("type");
                                     attr.Value = which.newtag;
@@ -1252,12 +1278,8 @@ namespace eltavan
                                     m = doc.CreateElement("sent");
                                     huge.Add(m);
                                 }
-                                // Closing ol or ul decides whether the next list's items get
-                                // spoken numbers ("1. ", "2. "), and resets the counter to 1.
                                 if ((which.newtag == "ol" || which.newtag == "ul"))
                                 {
-                                    listIsNumbered = (which.newtag == "ol");
-                                    ol_counter = 1;
                                     huge.Remove(huge.Last());
                                     huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
                                     huge.Remove(huge.Last());
@@ -1290,10 +1312,9 @@ namespace eltavan
                                 }
                                 if (which.type == "phar" || which.type == "hline")
                                 {
-                                    // Inside a table a new paragraph does not close the open
-                                    // sentence. The sentence only closes when the cell or table
-                                    // closes.
-                                    if (huge.Last().InnerXml != "" && lastIndOf(huge, "table") == -1)
+                                    // A new paragraph closes the open sentence, inside a table
+                                    // cell too.
+                                    if (huge.Last().InnerXml != "")
                                     {
                                         m = huge.Last();
                                         makeAttrs(doc, 
@@ -1995,11 +2016,12 @@ namespace eltavan
                 string nema1;
                 string nema2;
                 string nema3;
-                foreach (string nem in nemlist)
+                // The positional paths are resolved before any removal shifts them.
+                foreach (XmlNode nemnode in nemlist.Select(nem => doc.SelectSingleNode(nem)).ToList())
                 {
                     try
                     {
-                        nema1 = doc.SelectSingleNode(nem).Attributes.GetNamedItem("id").Value;
+                        nema1 = nemnode.Attributes.GetNamedItem("id").Value;
                         // Maps a dtbook id to its SMIL id, for example "x_12" to "s_12". When an
                         // NCX entry points to it, the entry is moved to the next index, "s_13",
                         // before the element is removed.
@@ -2020,7 +2042,7 @@ namespace eltavan
                     }
                     try
                     {
-                        doc.SelectSingleNode(nem).ParentNode.RemoveChild(doc.SelectSingleNode(nem));
+                        nemnode.ParentNode.RemoveChild(nemnode);
                     }
                     catch
                     {
@@ -2061,6 +2083,10 @@ namespace eltavan
                         jk++;
                     }
                     jk++;
+                    if (jk < code.Length && code[jk] == '\"')
+                    {
+                        jk++;
+                    }
                     while (jk < code.Length && (code[jk] != ' ' && code[jk] != '\"'))
                     {
                         s += code[jk].ToString();

@@ -182,7 +182,9 @@ namespace eltavan
                             }
                         }
                         
-                        theelement.outerHTML = "";
+                        // An inserted-audio element has already been removed above.
+                        if (this.strWhatToDo != "InsertAudio")
+                            theelement.outerHTML = "";
                         break;
                     }
                     i++;

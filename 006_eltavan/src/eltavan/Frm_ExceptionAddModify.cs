@@ -76,8 +76,8 @@ namespace eltavan
                     comboBox_Language.Items.Add(tempLanguage);
                 }
 
-                // If the default language is not in LanguagesList, nothing is selected and
-                // SelectedItem is null when Ok is pressed.
+                // If the default language is not in LanguagesList, nothing is selected, and Ok
+                // waits for a language to be chosen.
                 comboBox_Language.SelectedItem = Properties.EltavanSettings.Default.DefaultLanguage;
             }
         }
@@ -85,6 +85,14 @@ namespace eltavan
         private void button_Ok_Click(object sender, EventArgs e)
         {
             XmlNode exceptionNode;
+            // A rule needs a language: with none selected the dialog stays open on the list.
+            if (comboBox_Language.SelectedItem == null)
+            {
+                SystemSounds.Beep.Play();
+                comboBox_Language.Focus();
+                return;
+            }
+
 
             // these characters are not allowed in texbox content:
             // "<>#&@{}*§'\"+!%/=\[]()"

@@ -94,6 +94,7 @@ namespace eltavan
                     }
                 }
             }
+            frmExceptionEdit.Dispose();
         }
 
         private void button_Ok_Click(object sender, EventArgs e)
@@ -129,6 +130,7 @@ namespace eltavan
                 treeView1.SelectedNode.Text = tempNode.Attributes.GetNamedItem("Original").Value + "=" +
                     tempNode.Attributes.GetNamedItem("ChangeTo").Value;
             }
+            frmExceptionEdit.Dispose();
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -187,7 +189,7 @@ namespace eltavan
                 treeView1.SelectedNode.Remove();
 
                 button_Delete.Enabled = false;
-                button_Export.Enabled = false;
+                button_Export.Enabled = treeView1.Nodes.Count > 0;
                 button_Modify.Enabled = false;
             }
 
@@ -235,11 +237,11 @@ namespace eltavan
                         string strOriginal = tempNode.Attributes.GetNamedItem("Original").Value;
 
                         // Entries whose Language + Original already exist are skipped, so local
-                        // entries win over imported ones. A value containing an apostrophe makes
-                        // this XPath invalid and the catch below reports it.
+                        // entries win over imported ones. The values are quoted for XPath, so an
+                        // apostrophe in them is matched too.
                         if (frmMain.exceptionsGlobalxml.SelectSingleNode("Exceptions//Exception" +
-                        "[@Language='" + strLanguage + "']" +
-                        "[@Original='" + strOriginal + "']") == null)
+                        "[@Language=" + Frm_options.XPathLiteral(strLanguage) + "]" +
+                        "[@Original=" + Frm_options.XPathLiteral(strOriginal) + "]") == null)
                         {
                             // if the original + language combination does not exist
                             // then create new exception node
@@ -278,6 +280,8 @@ namespace eltavan
                 }
                 catch (Exception exception)
                 {
+                    // Entries appended before the error are shown too.
+                    FillTreeviewItems();
                     MessageBox.Show(exception.Message, Properties.Resources.Msg_Error_Title, MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation);
                 }

@@ -64,7 +64,7 @@ namespace eltavan
             str = str.Replace("&rdquo;", "”");
             str = str.Replace("&lsquo;", "‘");
             str = str.Replace("&rsquo;", "’");
-            str = str.Replace("&laquo;", "« \n--------------------------------------------------------------------------------\n»  ");
+            str = str.Replace("&laquo;", "«");
             str = str.Replace("&amp;", "&");
             str = str.Replace("&cent;", "¢");
             str = str.Replace("&copy;", "©");
@@ -74,7 +74,7 @@ namespace eltavan
             str = str.Replace("&micro;", "µ");
             str = str.Replace("&middot;", "·");
             str = str.Replace("&para;", "¶");
-            str = str.Replace(" &plusmn;", "±");
+            str = str.Replace("&plusmn;", "±");
             str = str.Replace("&euro;", "€");		// euro sign
             str = str.Replace("&pound;", "£");
             str = str.Replace("&reg;", "®");
@@ -115,9 +115,8 @@ namespace eltavan
                             searchresult = str.IndexOf(ex.Attributes.GetNamedItem("Original").InnerXml, searchresult, StringComparison.CurrentCulture);
                         else
                             searchresult = str.IndexOf(ex.Attributes.GetNamedItem("Original").InnerXml, searchresult, StringComparison.CurrentCultureIgnoreCase);
-                        // The search resumes at the match position plus one, not after the
-                        // inserted replacement. If ChangeTo contains Original, the inserted text
-                        // can be matched again.
+                        // After a replacement the search resumes after the inserted ChangeTo,
+                        // so the inserted text is never matched again.
                         while (searchresult > -1)
                         {
                             // When WholeWord is "1", a match is replaced only if trueWord finds no
@@ -126,6 +125,7 @@ namespace eltavan
                             {
                                 str = str.Remove(searchresult, ex.Attributes.GetNamedItem("Original").InnerXml.Length);
                                 str = str.Insert(searchresult, ex.Attributes.GetNamedItem("ChangeTo").InnerXml);
+                                searchresult += ex.Attributes.GetNamedItem("ChangeTo").InnerXml.Length - 1;
                             }
                             if (ex.Attributes.GetNamedItem("Capital").InnerXml == "1")
                                 searchresult = str.IndexOf(ex.Attributes.GetNamedItem("Original").InnerXml, searchresult+1, StringComparison.CurrentCulture);
@@ -188,7 +188,7 @@ namespace eltavan
 
 
             //fix uppercase (Word) letters
-            string[] strResult = new string[]{". A", ". B", ". C", ". D", ". E", ". F", ". G", ". H", ". i", ". J", ". k", ". L", ". M", ". N",
+            string[] strResult = new string[]{". A", ". B", ". C", ". D", ". E", ". F", ". G", ". H", ". I", ". J", ". K", ". L", ". M", ". N",
                                                   ". O", ". P", ". Q", ". R", ". S", ". T", ". U", ". V", ". W", ". X", ". Y", ". Z"};
             // Each ". X" becomes ".<BR>X", with the original letter kept. This forces a paragraph
             // flush at sentence starts, so each sentence becomes its own spoken chunk. Only the
@@ -400,10 +400,8 @@ namespace eltavan
             string Title = "";
             if (e.Error != null)
             {
-                // An out-of-range error during DAISY conversion gets a dedicated message. The
-                // comparison is on the base type, so it also matches other exceptions that share
-                // that base.
-                if (e.Error.GetType().BaseType == new ArgumentOutOfRangeException().GetType().BaseType && strdestformat == "DAISY")
+                // An out-of-range error during DAISY conversion gets a dedicated message.
+                if (e.Error is ArgumentOutOfRangeException && strdestformat == "DAISY")
                     MessageBox.Show(eltavan.Properties.Resources.Msg_ErrorDuringConversion + eltavan.Properties.Resources.Msg_ErrorOutOfRangeException, eltavan.Properties.Resources.Msg_Warning, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else MessageBox.Show(eltavan.Properties.Resources.Msg_ErrorDuringConversion + e.Error.Message, eltavan.Properties.Resources.Msg_Warning, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                 convert_cancelled = false;
@@ -411,13 +409,22 @@ namespace eltavan
             }
             else
             {
-                // A success message is shown only when the user did not confirm a cancel.
+                // A cancelled MP3 run leaves no file behind: each one it wrote is deleted once the
+                // worker has stopped writing.
+                if (e.Cancelled && strdestformat == "Mp3")
+                {
+                    for (; iFilenameCounter > 0; iFilenameCounter--)
+                        if (File.Exists(buildFileName())) File.Delete(buildFileName());
+                }
+                // A success message is shown only when the user did not confirm a cancel; one
+                // that finishes while the cancel prompt is open is reported after a No.
                 if (!convert_cancelled)
                 {
                     if (strdestformat == "Mp3") Title = eltavan.Properties.Resources.Msg_ConvertToMP3Title;
                     else Title = eltavan.Properties.Resources.msg_converttodaisytitle;
                     MessageBox.Show(eltavan.Properties.Resources.msg_successfullyconverted, Title, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
+                else convert_finished = !e.Cancelled;
             }
 
 
@@ -446,10 +453,7 @@ namespace eltavan
                 SystemSounds.Beep.Play();
                 MessageBox.Show(eltavan.Properties.Resources.Msg_ConvertCancelled, eltavan.Properties.Resources.Msg_Warning, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                if (File.Exists(strDestination + "\\" + StrFilename))
-                {
-                    File.Delete(strDestination + "\\" + StrFilename);
-                }
+                // The written files are deleted by the completion handler, after the worker stops.
                 DialogResult = DialogResult.Cancel;
                 Close();
             }
@@ -457,9 +461,9 @@ namespace eltavan
             {
                 string Title;
                 convert_cancelled = false;
-                // Answering No near the end of the run counts as success, and the dialog closes
-                // with DialogResult.None.
-                if (progressBar1.Value >= 98) // 100 percent is not enough often it's 99 for some reason
+                // Answering No after the run finished while the prompt was open counts as success,
+                // and the dialog closes with DialogResult.None. Otherwise the run goes on.
+                if (convert_finished)
                 {
                     if (strdestformat == "Mp3") Title = eltavan.Properties.Resources.Msg_ConvertToMP3Title;
                     else Title = eltavan.Properties.Resources.msg_converttodaisytitle;

@@ -121,9 +121,9 @@ namespace eltavan
 				// split it at the first '=' to recover the original word.
 				treeView1.Nodes[node.Attributes.GetNamedItem("Language").Value].Nodes.Add(exceptionNode);
 				}
-			// With no languages at all there is nothing to select, so the edit buttons start
-			// disabled.
-			if (treeView1.Nodes.Count < 1)
+			// Nothing is selected yet, so the edit buttons start disabled; AfterSelect enables them
+			// for an exception.
+			if (treeView1.SelectedNode == null)
 				{
 				button_Exception_Delete.Enabled = false;
 				button_Exception_Modify.Enabled = false;
@@ -259,8 +259,10 @@ namespace eltavan
 		private void button_Ok_Click(object sender, EventArgs e)
 			{
 			// Dots are removed on save because the KeyPress filter only stops typed characters,
-			// not pasted text.
-			frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText = textBox_Cim.Text.Replace(".", "");
+			// not pasted text. The title names the document's folder under the settings folder, so
+			// an empty one keeps the previous title.
+			if (textBox_Cim.Text.Replace(".", "").Trim() != "")
+				frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText = textBox_Cim.Text.Replace(".", "");
 			frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerText = textBox_Szerzo.Text;
 			frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerText = textBox_Megj.Text;
 			// The combo box is a drop-down list that was given a selection in the constructor, so
@@ -299,9 +301,9 @@ namespace eltavan
 
 		private void button_Sample_Click(object sender, EventArgs e)
 			{
-			// A selected row with an empty name cannot be looked up, so the user only hears a
-			// beep.
-			if (listView_Voices.SelectedItems[0].Text == "")
+			// With no selected row, or a selected row with an empty name, there is nothing to look
+			// up, so the user only hears a beep.
+			if (listView_Voices.SelectedItems.Count == 0 || listView_Voices.SelectedItems[0].Text == "")
 				{
 				SystemSounds.Beep.Play();
 				return;

@@ -74,7 +74,7 @@ namespace eltavan
                 }
                 
                 // A new rule defaults to the document's own language. If that value is not in
-                // LanguagesList, the combo box is left with no selection.
+                // LanguagesList, the combo box is left with no selection until one is chosen.
                 comboBox_Language.SelectedItem =  frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Language").InnerXml ;
             }
 
@@ -84,6 +84,14 @@ namespace eltavan
 
         private void button_Ok_Click(object sender, EventArgs e)
         {
+            // A rule needs a language: with none selected the dialog stays open on the list.
+            if (comboBox_Language.SelectedItem == null)
+            {
+                SystemSounds.Beep.Play();
+                comboBox_Language.Focus();
+                return;
+            }
+
             // Sanitising runs before the duplicate check and the lookup, so both compare against
             // the same text that gets stored. For example, "a+b" is stored as "a_b".
             for (int i = 0; i < strNotAllowedChars.Length; i++)

@@ -148,7 +148,7 @@ namespace eltavan
         /// quote it is wrapped in single quotes; without a double quote it is wrapped in double
         /// quotes. Otherwise it is split with concat: a'b"c becomes concat('a', "'", 'b"c').
         /// </summary>
-        private static string XPathLiteral(string value)
+        internal static string XPathLiteral(string value)
         {
             if (!value.Contains("'"))
                 return "'" + value + "'";
@@ -187,32 +187,33 @@ namespace eltavan
 
         private void button_Cancel_Click(object sender, EventArgs e)
         {
-            // Voice edits are made directly on the shared document. Reloading it from disk
-            // discards them on cancel.
+            // Voice and DAISY exception edits are made directly on the shared documents.
+            // Reloading them from disk discards them on cancel.
             frmMain.voiceGlobalSettingsXml.RemoveAll();
             frmMain.voiceGlobalSettingsXml.Load(frmMain.strPathToVoiceGlobalsXml);
+            frmMain.DAISYExceptionsXml.RemoveAll();
+            frmMain.DAISYExceptionsXml.Load(frmMain.StrPathToDAISYExceptionsGlobalXml);
             changed = false;
             this.Close();
 
         }
         private void braille_Save()
         {
-            // The unguarded SelectedItem reads throw if their combo has no selection. The empty
-            // catch then stops the save at that field, so every later braille setting keeps its
-            // previous value.
+            // A combo with no selection is saved as an empty string, so every later braille
+            // setting is still saved.
             try
             {
-                EltavanSettings.Default.BRL_brailleTranslationStandard = comboBox_brailleTranslationStandard.SelectedItem.ToString();
+                EltavanSettings.Default.BRL_brailleTranslationStandard = Convert.ToString(comboBox_brailleTranslationStandard.SelectedItem);
                 EltavanSettings.Default.BRL_cellsPerLine = numericUpDown_cellsPerLine.Value;
                 EltavanSettings.Default.BRL_linesPerPage = numericUpDown_linesPerPage.Value;
                 EltavanSettings.Default.BRL_contents = checkBox_contents.Checked;
                 EltavanSettings.Default.BRL_printPageNumbersInContents = checkBox_printPageNumbersInContents.Checked;
                 EltavanSettings.Default.BRL_lineFill = textBox_lineFill.Text;
-                EltavanSettings.Default.BRL_brailleEncoding = comboBox_brailleEncoding.SelectedItem.ToString();
-                EltavanSettings.Default.BRL_outputEncoding = comboBox_outputEncoding.SelectedItem.ToString();
+                EltavanSettings.Default.BRL_brailleEncoding = Convert.ToString(comboBox_brailleEncoding.SelectedItem);
+                EltavanSettings.Default.BRL_outputEncoding = Convert.ToString(comboBox_outputEncoding.SelectedItem);
                 EltavanSettings.Default.BRL_hyphenate = checkBox_hyphenate.Checked;
                 EltavanSettings.Default.BRL_braillePages = checkBox_braillePages.Checked;
-                EltavanSettings.Default.BRL_interpoint = comboBox_interpoint.SelectedItem.ToString();
+                EltavanSettings.Default.BRL_interpoint = Convert.ToString(comboBox_interpoint.SelectedItem);
                 EltavanSettings.Default.BRL_numberBraillePages = checkBox_numberBraillePages.Checked;
                 // The page-number combos can have no selection when their feature is disabled. In
                 // that case an empty string is saved.
@@ -731,11 +732,13 @@ namespace eltavan
                     var utf8WithoutBom = new System.Text.UTF8Encoding(false);
                     // If the chosen file is an existing zip, it is opened. UpdateEntry then
                     // replaces settings.xml inside it rather than adding a duplicate entry.
-                    ZipFile settingsZip = new ZipFile(settingsFile.FileName, utf8WithoutBom);
-                    settingsZip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestCompression;
-                    settingsZip.Comment = "Eltavan 2.7 braille settings";
-                    settingsZip.UpdateEntry("settings.xml", strSettings, utf8WithoutBom);
-                    settingsZip.Save();
+                    using (ZipFile settingsZip = new ZipFile(settingsFile.FileName, utf8WithoutBom))
+                    {
+                        settingsZip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestCompression;
+                        settingsZip.Comment = "Eltavan 2.7 braille settings";
+                        settingsZip.UpdateEntry("settings.xml", strSettings, utf8WithoutBom);
+                        settingsZip.Save();
+                    }
                 }
             }
         }
@@ -750,14 +753,16 @@ namespace eltavan
                 settingsFile.ShowDialog();
                 if (settingsFile.FileName != "")
                 {
-                    ZipFile settingsZip = new ZipFile(settingsFile.FileName, Encoding.UTF8);
-                    // The archive must contain an entry named settings.xml. Otherwise the indexer
-                    // returns no entry and Extract fails.
-                    ZipEntry entry = settingsZip["settings.xml"];
-                    MemoryStream ms = new MemoryStream();
-                    entry.Extract(ms);
-                    string sXml = Encoding.UTF8.GetString(ms.ToArray());
-                    settingsZip.Dispose();
+                    string sXml;
+                    using (ZipFile settingsZip = new ZipFile(settingsFile.FileName, Encoding.UTF8))
+                    {
+                        // The archive must contain an entry named settings.xml. Otherwise the
+                        // indexer returns no entry and Extract fails.
+                        ZipEntry entry = settingsZip["settings.xml"];
+                        MemoryStream ms = new MemoryStream();
+                        entry.Extract(ms);
+                        sXml = Encoding.UTF8.GetString(ms.ToArray());
+                    }
                     XmlDocument doc = new XmlDocument();
                     // With a null resolver, external DTDs and entities referenced by the file are
                     // not fetched.
@@ -767,9 +772,11 @@ namespace eltavan
                     {
                         string name = xn["name"].InnerText;
                         string value = xn["value"].InnerText;
-                        // Each imported name must already exist in EltavanSettings, and the stored
+                        // A name that EltavanSettings does not define is skipped. The stored
                         // value's current type decides the conversion. bool and decimal values are
                         // parsed; everything else is stored as text.
+                        if (EltavanSettings.Default.Properties[name] == null)
+                            continue;
                         if (EltavanSettings.Default[name].GetType() == typeof(bool))
                             EltavanSettings.Default[name] = System.Convert.ToBoolean(value);
                         else if (EltavanSettings.Default[name].GetType() == typeof(decimal))

@@ -37,6 +37,7 @@ namespace eltavan
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, Properties.Resources.Msg_Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                spVoice.Dispose();
                 return;
             }
 
@@ -76,6 +77,7 @@ namespace eltavan
             System.Speech.Synthesis.PromptBuilder mypb = new System.Speech.Synthesis.PromptBuilder();
             mypb.AppendAudio(straudioSource);
             spVoice.Speak(mypb);
+            spVoice.Dispose();
             mypb = null;
         }
  

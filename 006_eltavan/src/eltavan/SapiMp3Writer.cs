@@ -54,7 +54,6 @@ namespace eltavan
             System.Speech.AudioFormat.SpeechAudioFormatInfo myformat = new System.Speech.AudioFormat.SpeechAudioFormatInfo(22050,
         System.Speech.AudioFormat.AudioBitsPerSample.Sixteen,
         System.Speech.AudioFormat.AudioChannel.Mono);
-            thesynth.SetOutputToWaveFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav", myformat);
             thesynth.SelectVoice(SapiName);
 
             int mrate = Convert.ToInt32(Rate);
@@ -94,6 +93,7 @@ namespace eltavan
             mypb.AppendSsmlMarkup("<prosody pitch='" + Pitch + "'>" + StrText + "</prosody>");
             mypb.EndVoice();
 
+            thesynth.SetOutputToWaveFile(frmMain.StrPathToUserSettingsDir + "\\tmp.wav", myformat);
             thesynth.Speak(mypb);
             thesynth.SetOutputToNull();
             ConvertToMp3(quality, outFile);
@@ -161,10 +161,11 @@ namespace eltavan
 
         private void ConvertToMp3(int quality,string outFile)
         {
+            WaveStream inStream = null;
             try
             {
 
-                WaveStream inStream = new WaveStream(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
+                inStream = new WaveStream(frmMain.StrPathToUserSettingsDir + "\\tmp.wav");
                 totalLength += inStream.Length;
                
                 ConvertStreamLengthToTimespan();
@@ -233,6 +234,7 @@ namespace eltavan
             }
             catch (Exception ex1)
             {
+                if (inStream != null) inStream.Close();
                 MessageBox.Show(ex1.Message);
                 throw new Exception(ex1.Message);
             }
@@ -286,17 +288,18 @@ namespace eltavan
             f.RemoveTags(TagTypes.AllTags);
             Tag t = f.GetTag(TagTypes.Id3v2, true);
             t.Genres = new string[] { "AudioBook" };
-            t.Album = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
-            t.Comment = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerXml;
+            t.Album = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText;
+            t.Comment = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerText;
             t.Composers = new string[] { "\"Példa Hangoskönyv\" Egyesület" };
             t.Conductor = Application.ProductName + " " + Application.ProductVersion;
             t.Copyright = "(C) \"Példa Hangoskönyv\" Egyesület";
             t.Disc = 1;
             t.DiscCount = 1;
-            t.Performers = new string[] { frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerXml };
-            t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
+            t.Performers = new string[] { frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerText };
+            t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText;
             t.Track = (uint)iTrack;
-            t.Year = System.Convert.ToUInt16( frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml);
+            if (frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml != "")
+                t.Year = System.Convert.ToUInt16(frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml);
             f.Save();
             f.Dispose();
         }
@@ -309,20 +312,21 @@ namespace eltavan
             f.RemoveTags(TagTypes.AllTags);
             Tag t = f.GetTag(TagTypes.Id3v2, true);
             t.Genres = new string[] { "AudioBook" };
-            t.Album = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
-            t.Comment = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerXml;
+            t.Album = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText;
+            t.Comment = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Comment").InnerText;
             t.Composers = new string[] { "\"Példa Hangoskönyv\" Egyesület" };
             t.Conductor = Application.ProductName + " " + Application.ProductVersion;
             t.Copyright = "(C) \"Példa Hangoskönyv\" Egyesület";
             t.Disc = 1;
             t.DiscCount = 1;
-            t.Performers = new string[] { frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerXml };
+            t.Performers = new string[] { frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Author").InnerText };
             if(IsTrackNumberingRequired)
-                t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml+ ", "+iTrack.ToString()+". fájl";
+                t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText+ ", "+iTrack.ToString()+". fájl";
             else
-                t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml;
+                t.Title = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText;
             t.Track = (uint)iTrack;
-            t.Year = System.Convert.ToUInt16(frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml);
+            if (frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml != "")
+                t.Year = System.Convert.ToUInt16(frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year").InnerXml);
             f.Save();
             f.Dispose();
         }

@@ -173,9 +173,9 @@ namespace eltavan
                     if (!((currentLineWidth == 0) && (word2 == " ")))
                     {
                         outputBuilder.Append(word2.ToString());
+                        currentLineWidth += word2.Length;
                     }
 
-                    currentLineWidth += word2.Length;
                     word2 = "";
 
                     //for the next iteration
@@ -222,10 +222,10 @@ namespace eltavan
                     currentLineWidth = 0;
 
 
-                    //for the next iteration
-                    if (splitWordCounter > targetLineWidth)
+                    //for the next iteration: the piece that did not fit is taken again
+                    if (splitWordCounter > word2.Length)
                     {
-                        splitWordCounter = splitWordCounter - targetLineWidth;
+                        splitWordCounter = splitWordCounter - word2.Length;
                     }
 
                 }
@@ -255,8 +255,8 @@ namespace eltavan
             if (pageNumbering == 0)
             {
                 // In mode 0 lineCount is never reset, so it counts every line of the document. 60
-                // lines at 25 per page gives 60 / 25 + 1 = 3 pages.
-                pageCount = (lineCount / maxLinesOnAPage) + 1;
+                // lines at 25 per page gives (60 - 1) / 25 + 1 = 3 pages, and 50 lines give 2.
+                pageCount = ((lineCount - 1) / maxLinesOnAPage) + 1;
             }
 
             // The dialog blocks until the user closes it, before the text is returned.

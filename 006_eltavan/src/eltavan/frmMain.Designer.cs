@@ -778,12 +778,12 @@ namespace eltavan
       // 
       // dofd
       // 
-      this.dofd.DefaultExt = "Adja meg a dokumentumnevét, és a ELTAVAN megnyitja azt";
+      this.dofd.Title = "Adja meg a dokumentumnevét, és a ELTAVAN megnyitja azt";
       resources.ApplyResources(this.dofd, "dofd");
       // 
       // dsfd
       // 
-      this.dsfd.DefaultExt = "*.dek";
+      this.dsfd.DefaultExt = "dek";
       resources.ApplyResources(this.dsfd, "dsfd");
       this.dsfd.RestoreDirectory = true;
       this.dsfd.SupportMultiDottedExtensions = true;
@@ -798,7 +798,7 @@ namespace eltavan
       // 
       // AOFD
       // 
-      this.AOFD.DefaultExt = "Válassza ki a hozzáadni kívánt hangfájlt!";
+      this.AOFD.Title = "Válassza ki a hozzáadni kívánt hangfájlt!";
       this.AOFD.FileName = "*.wav";
       resources.ApplyResources(this.AOFD, "AOFD");
       // 

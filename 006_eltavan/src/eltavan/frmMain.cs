@@ -275,6 +275,7 @@ namespace eltavan
         {
           Application.DoEvents();
           System.Threading.Thread.Sleep(100);
+          doc = webBrowser1.Document.DomDocument as IHTMLDocument2;
         }
 
         doc.designMode = "on";
@@ -347,7 +348,8 @@ namespace eltavan
         }
       }
 
-      if (Directory.Exists(StrPathToUserSettingsDir + "\\Dek\\"))
+      //Ha az ablak nyitva marad, a dokumentum mappái is megmaradnak
+      if (!e.Cancel && Directory.Exists(StrPathToUserSettingsDir + "\\Dek\\"))
       {
         try
         {
@@ -361,7 +363,7 @@ namespace eltavan
 
 
       //A cache mappa kiürítése program bezárása esetén
-      if (Directory.Exists(StrPathToUserSettingsDir + "\\" + documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml))
+      if (!e.Cancel && Directory.Exists(StrPathToUserSettingsDir + "\\" + documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml))
       {
         try
         {
@@ -448,7 +450,7 @@ namespace eltavan
 
       System.Windows.Forms.Application.DoEvents();
       int caretposition = GetCarretPosition();
-      voiceCharacterPositions.Add(caretposition, strSelectedVoice);
+      voiceCharacterPositions[caretposition] = strSelectedVoice;
 
       //Ha nem létező hang a paraméterben
       if (documentSettingsXml.SelectSingleNode("Settings//Voices//Voice[@GivenName='" + strSelectedVoice + "']") == null)
@@ -857,26 +859,34 @@ namespace eltavan
         {
           if (!Directory.Exists(StrPathToUserSettingsDir + "\\Dek\\"))
             Directory.CreateDirectory(StrPathToUserSettingsDir + "\\Dek\\");
-          ZipFile zip1 = new ZipFile(sourceFilePath, System.Text.Encoding.UTF8);
-          zip1.Password = "<DEK_ARCHIVE_PASSWORD>";
-          string strDekExtractDir = Path.GetFullPath(StrPathToUserSettingsDir + "\\Dek\\");
-          foreach (Ionic.Zip.ZipEntry dekEntry in zip1)
+          using (ZipFile zip1 = new ZipFile(sourceFilePath, System.Text.Encoding.UTF8))
           {
-            string strEntryTarget = Path.GetFullPath(Path.Combine(strDekExtractDir, dekEntry.FileName));
-            if (!strEntryTarget.StartsWith(strDekExtractDir, StringComparison.OrdinalIgnoreCase))
-              continue;
-            dekEntry.Extract(strDekExtractDir, ExtractExistingFileAction.OverwriteSilently);
+            zip1.Password = "<DEK_ARCHIVE_PASSWORD>";
+            string strDekExtractDir = Path.GetFullPath(StrPathToUserSettingsDir + "\\Dek\\");
+            foreach (Ionic.Zip.ZipEntry dekEntry in zip1)
+            {
+              string strEntryTarget = Path.GetFullPath(Path.Combine(strDekExtractDir, dekEntry.FileName));
+              if (!strEntryTarget.StartsWith(strDekExtractDir, StringComparison.OrdinalIgnoreCase))
+                continue;
+              dekEntry.Extract(strDekExtractDir, ExtractExistingFileAction.OverwriteSilently);
+            }
+            Thread.Sleep(100);
           }
-          Thread.Sleep(100);
-          zip1.Dispose();
 
           string strPathToRTFDocumentXML = StrPathToUserSettingsDir + "\\Dek\\Document.xml";
           string strPathToRTFDocumentHTML = StrPathToUserSettingsDir + "\\Dek\\Document.html";
 
-          documentSettingsXml.RemoveAll();
           if (File.Exists(strPathToRTFDocumentXML) && File.Exists(strPathToRTFDocumentHTML))
           {
+            //Előbb külön beolvasva: a sérült fájl a jelenlegi beállításokat nem üríti ki
+            new XmlDocument().Load(strPathToRTFDocumentXML);
+            documentSettingsXml.RemoveAll();
             documentSettingsXml.Load(strPathToRTFDocumentXML);
+            //A cím a dokumentum mappájának neve a beállítások mappájában: pont, elválasztójel nélküli, nem üres
+            XmlNode dekTitle = documentSettingsXml.SelectSingleNode("Settings//Document//Title");
+            dekTitle.InnerText = dekTitle.InnerText.Replace(".", "").Replace("\\", "").Replace("/", "").Replace(":", "").Trim();
+            if (dekTitle.InnerText == "")
+              dekTitle.InnerText = Properties.EltavanSettings.Default.DefaultTitle;
 
             try
             {
@@ -1193,14 +1203,15 @@ namespace eltavan
           documentSettingsXml.SelectSingleNode("Settings//Document//mp3only").InnerText = "true";
           Mp3Only = true;
           bool deleted = false;
-          while (!deleted)
+          int deletetries = 0;
+          while (!deleted && deletetries++ < 10)
           {
             try
             {
               File.Delete(tempmatfilename);
               deleted = true;
             }
-            catch { }
+            catch { Thread.Sleep(100); }
           }
         }
         catch (Exception exc)
@@ -2709,6 +2720,8 @@ namespace eltavan
           }//while  //<p>
           currenttag = currenttag + strTextToRead[i];
         }
+        if (e.Cancel)
+          break;
         //blokk elválasztó 
         if (currenttag.ToLower() == "</p>" || currenttag.ToLower() == "<br>" || currenttag.ToLower() == "</body>")
         {
@@ -2790,7 +2803,7 @@ namespace eltavan
       strreturn = strreturn.Replace("&rdquo;", "”");
       strreturn = strreturn.Replace("&lsquo;", "‘");
       strreturn = strreturn.Replace("&rsquo;", "’");
-      strreturn = strreturn.Replace("&laquo;", "« \n--------------------------------------------------------------------------------\n»  ");
+      strreturn = strreturn.Replace("&laquo;", "«");
       strreturn = strreturn.Replace("&amp;", "&");
       strreturn = strreturn.Replace("&cent;", "¢");
       strreturn = strreturn.Replace("&copy;", "©");
@@ -2800,7 +2813,7 @@ namespace eltavan
       strreturn = strreturn.Replace("&micro;", "µ");
       strreturn = strreturn.Replace("&middot;", "·");
       strreturn = strreturn.Replace("&para;", "¶");
-      strreturn = strreturn.Replace(" &plusmn;", "±");
+      strreturn = strreturn.Replace("&plusmn;", "±");
       strreturn = strreturn.Replace("&euro;", "€");
       strreturn = strreturn.Replace("&pound;", "£");
       strreturn = strreturn.Replace("&reg;", "®");
@@ -2844,6 +2857,8 @@ namespace eltavan
               {
                 strreturn = strreturn.Remove(position, node.Attributes.GetNamedItem("Original").InnerXml.Length);
                 strreturn = strreturn.Insert(position, node.Attributes.GetNamedItem("ChangeTo").InnerXml);
+                //A keresés a beszúrt szöveg után folytatódik
+                position += node.Attributes.GetNamedItem("ChangeTo").InnerXml.Length - 1;
               }
               if (node.Attributes.GetNamedItem("Capital").InnerXml == "1")
               {
