@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using System.Configuration;
+using System.ComponentModel;
+using System.Runtime.Serialization;
 using eltavan;
 using Xunit;
 
@@ -97,7 +99,19 @@ public class ConversionTests
     {
         const string first = "<P>Ez az első rész.</P>", second = "<Eltavan:BreakPoint></Eltavan:BreakPoint><P>Ez a második.</P>";
         var plain = ConvertToMp3("mp3-plain", first + second);
-        var paused = ConvertToMp3("mp3-paused", first + "<Eltavan:Pause Seconds=\"2\"></Eltavan:Pause>" + second);
+        // A document without a year is tagged without one.
+        var year = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Year");
+        var thisYear = year.InnerText;
+        year.InnerText = "";
+        string[] paused;
+        try
+        {
+            paused = ConvertToMp3("mp3-paused", first + "<Eltavan:Pause Seconds=\"2\"></Eltavan:Pause>" + second);
+        }
+        finally
+        {
+            year.InnerText = thisYear;
+        }
 
         Assert.Equal(new[] { "001 - " + Title + ".mp3", "002 - " + Title + ".mp3" }, paused.Select(Path.GetFileName));
         Assert.InRange((Duration(paused[0]) - Duration(plain[0])).TotalSeconds, 1.8, 2.3);
@@ -106,6 +120,7 @@ public class ConversionTests
         {
             Assert.Equal(Title + ", 2. fájl", file.Tag.Title);
             Assert.Equal(2u, file.Tag.Track);
+            Assert.Equal(0u, file.Tag.Year);
             Assert.Equal("ELTAVAN 2.0.0.0", file.Tag.Conductor);
         }
     }
@@ -132,7 +147,14 @@ public class ConversionTests
         Assert.InRange((Meta(Directory.GetFiles(book, "*.opf").Single(), "dtb:totalTime") - elapsed).TotalSeconds, -0.25, 0.25);
 
         // A text-only book: every link from the text and the navigation reaches a par of its SMIL.
-        var textOnly = ConvertToDaisy("daisy-text", html, true);
+        // Table cells keep their text, empty ones around them are dropped, and a heading's
+        // label is its plain text.
+        var textOnly = ConvertToDaisy("daisy-text", html + "<TABLE><TR><TD></TD><TD></TD><TD>Alma<P>Körte</P></TD><TD>Szilva</TD></TR></TABLE>"
+            + "<H2>Tom &amp; <Eltavan:Sapi SelectedVoice=\"Gábor\"></Eltavan:Sapi>Jerry</H2><P>Vége.</P>", true);
+        var cells = Load(Directory.GetFiles(textOnly, "*.xml").Single()).Descendants().Where(e => e.Name.LocalName == "td")
+            .Select(e => string.Join(" ", e.Value.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries))).ToArray();
+        Assert.Equal(new[] { "Alma Körte", "Szilva" }, cells);
+        Assert.Contains(Load(Directory.GetFiles(textOnly, "*.ncx").Single()).Descendants(), e => e.Name.LocalName == "text" && e.Value == "Tom & Jerry");
         var smil = Load(Directory.GetFiles(textOnly, "*.smil").Single());
         var ids = smil.Descendants().Where(e => e.Name.LocalName == "par").Select(e => (string)e.Attribute("id")).ToList();
         var links = Directory.GetFiles(textOnly, "*.xml").Concat(Directory.GetFiles(textOnly, "*.ncx"))
@@ -164,5 +186,64 @@ public class ConversionTests
         Assert.Equal("0", output[1].Trim());
         // "Ez egy rövid" in the US braille encoding.
         Assert.StartsWith(".e< e? rqvid", output[2].TrimStart());
+    }
+
+    [Fact]
+    public void ExceptionRulesResumeAfterTheirReplacement()
+    {
+        // A rule whose replacement is empty, matching the last character of a chunk.
+        var exceptions = frmMain.documentSettingsXml.SelectSingleNode("Settings//Exceptions");
+        exceptions.InnerXml = "<Exception Language=\"magyar (Magyarország)\" Original=\".\" ChangeTo=\"\" Capital=\"0\" WholeWord=\"0\" />";
+        try
+        {
+            // The sample reading's, the MP3 job's and the DAISY job's rules.
+            foreach (var owner in new object[] { TestMachine.MainForm, FormatterServices.GetUninitializedObject(typeof(Frm_Processing)), new Daisy() })
+            {
+                var normalize = owner.GetType().GetMethod("NormalizeHTMLAndApplyExceptions", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("Egy, kettő", normalize.Invoke(owner, new object[] { "Egy, kettő.", "magyar (Magyarország)" }));
+            }
+        }
+        finally
+        {
+            exceptions.RemoveAll();
+        }
+    }
+
+    [Fact]
+    public void CancelledMp3JobLeavesNoFiles()
+    {
+        var html = string.Concat(Enumerable.Range(1, 6).Select(n => "<P>Ez a(z) " + n + ". bekezdés, amelyet a felolvasó szépen sorban kimond.</P><Eltavan:BreakPoint></Eltavan:BreakPoint>"));
+        var body = Answering.Of(typeof(mshtml.IHTMLElement), (name, args) => name == "get_innerHTML" ? html : throw new NotSupportedException(name));
+        frmMain.doc = (mshtml.IHTMLDocument2)Answering.Of(typeof(mshtml.IHTMLDocument2), (name, args) => name == "get_body" ? body : throw new NotSupportedException(name));
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        var folder = Path.Combine(TestMachine.UserData, "mp3-cancel", Title);
+        var dialog = new Frm_Processing("Mp3", folder, false, null);
+        var worker = TestMachine.Control<BackgroundWorker>(dialog, "bgWorker");
+        bool asked = false;
+        // Once the first file is written, Cancel is pressed and confirmed.
+        EventHandler idle = (sender, e) =>
+        {
+            // The confirmation, the one box with two buttons, is answered Yes; the others are closed.
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && TestMachine.IsMessageBox(f)).ToList())
+            {
+                if (box.Controls.Count == 2) box.DialogResult = DialogResult.Yes; else box.Close();
+            }
+            if (!asked && dialog.Visible && Directory.Exists(folder) && Directory.GetFiles(folder).Length > 1)
+            {
+                asked = true;
+                TestMachine.Click(dialog, "button_Cancel");
+            }
+        };
+        Application.Idle += idle;
+        Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+        for (int i = 0; i < 600 && worker.IsBusy; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(100);
+        }
+        Application.DoEvents();
+        Application.Idle -= idle;
+        Assert.False(worker.IsBusy);
+        Assert.Empty(Directory.GetFiles(folder));
     }
 }

@@ -114,6 +114,52 @@ public class DialogTests
         TestMachine.Click(dialog, "button_DAISY_Add");
         Assert.Equal(Res("Msg_ExceptionExists"), again());
         Assert.Single(frmMain.DAISYExceptionsXml.SelectNodes("Exceptions/Exception[@Exception='MTA']").Cast<XmlNode>());
+
+        // Cancel drops the DAISY exceptions added since the dialog opened.
+        TestMachine.Click(dialog, "button_Cancel");
+        Assert.Null(frmMain.DAISYExceptionsXml.SelectSingleNode("Exceptions/Exception[@Exception='MTA']"));
+    }
+
+    [Fact]
+    public void ExceptionsWaitForASelectionAndALanguage()
+    {
+        var exceptions = frmMain.documentSettingsXml.SelectSingleNode("Settings//Exceptions");
+        var language = frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Language");
+        var existing = frmMain.documentSettingsXml.CreateDocumentFragment();
+        existing.InnerXml = "<Exception Language=\"magyar (Magyarország)\" Original=\"kft\" ChangeTo=\"cég\" Capital=\"0\" WholeWord=\"1\" />";
+        exceptions.AppendChild(existing);
+        var settings = (System.Configuration.ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("eltavan.Properties.EltavanSettings").GetProperty("Default").GetValue(null, null);
+        var languages = new[] { language.InnerText, (string)settings["DefaultLanguage"] };
+        language.InnerText = "nincs ilyen nyelv";
+        settings["DefaultLanguage"] = "nincs ilyen nyelv";
+        try
+        {
+            // With nothing selected yet, there is nothing to modify or delete.
+            var properties = new Frm_doc_prop();
+            Assert.False(TestMachine.Control<Button>(properties, "button_Exception_Modify").Enabled);
+            Assert.False(TestMachine.Control<Button>(properties, "button_Exception_Delete").Enabled);
+
+            // A new rule, whose default language is not listed, waits for a language to be chosen.
+            foreach (Form add in new Form[] { new Frm_doc_prop_ExceptionAddModify(null, null), new Frm_ExceptionAddModify(null, null) })
+            {
+                TestMachine.Control<TextBox>(add, "textBox_Original").Text = "bt";
+                TestMachine.Control<TextBox>(add, "textBox_ChangeTo").Text = "betéti társaság";
+                TestMachine.Click(add, "button_Ok");
+                Assert.NotEqual(DialogResult.OK, add.DialogResult);
+                TestMachine.Control<ComboBox>(add, "comboBox_Language").SelectedItem = "magyar (Magyarország)";
+                TestMachine.Click(add, "button_Ok");
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            Assert.NotNull(exceptions.SelectSingleNode("Exception[@Original='bt'][@Language='magyar (Magyarország)']"));
+            var added = frmMain.exceptionsGlobalxml.SelectSingleNode("Exceptions/Exception[@Original='bt'][@Language='magyar (Magyarország)']");
+            added.ParentNode.RemoveChild(added);
+        }
+        finally
+        {
+            exceptions.RemoveAll();
+            language.InnerText = languages[0];
+            settings["DefaultLanguage"] = languages[1];
+        }
     }
 
     [Fact]
