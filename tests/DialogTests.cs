@@ -54,6 +54,11 @@ public class DialogTests
         Assert.Equal("magyar (Magyarország)", voice.Attributes["Language"].Value);
         Assert.NotNull(frmMain.documentSettingsXml.SelectSingleNode("Settings/DAISYExceptions/Exception[@Exception='ELTE'][@Language='magyar (Magyarország)']"));
         Assert.Contains(TestMachine.Control<ListView>(dialog, "listView_Voices").Items.Cast<ListViewItem>(), i => i.Text == "Narrátor");
+
+        // An emptied title keeps the previous one, the name of the document's folder.
+        TestMachine.Control<TextBox>(dialog, "textBox_Cim").Text = " ";
+        TestMachine.Click(dialog, "button_Ok");
+        Assert.Equal("Névtelen", frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerText);
     }
 
     [Fact]
