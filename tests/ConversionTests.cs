@@ -60,11 +60,17 @@ public class ConversionTests
         Assert.Equal(DialogTests.Res("msg_successfullyconverted"), string.Join(" | ", messages));
     }
 
-    /// <summary>The MP3 menu's conversion into a folder, of an editor whose body holds html.</summary>
-    static string[] ConvertToMp3(string folder, string html)
+    /// <summary>The editor, as the MP3 job reads it: a body that holds html.</summary>
+    static void EditorHolds(string html)
     {
         var body = Answering.Of(typeof(mshtml.IHTMLElement), (name, args) => name == "get_innerHTML" ? html : throw new NotSupportedException(name));
         frmMain.doc = (mshtml.IHTMLDocument2)Answering.Of(typeof(mshtml.IHTMLDocument2), (name, args) => name == "get_body" ? body : throw new NotSupportedException(name));
+    }
+
+    /// <summary>The MP3 menu's conversion into a folder, of an editor whose body holds html.</summary>
+    static string[] ConvertToMp3(string folder, string html)
+    {
+        EditorHolds(html);
         RunConversion("Mp3", Path.Combine(TestMachine.UserData, folder) + "\\" + Title, null);
         return Directory.GetFiles(Path.Combine(TestMachine.UserData, folder, Title)).OrderBy(f => f).ToArray();
     }
@@ -213,8 +219,7 @@ public class ConversionTests
     public void CancelledMp3JobLeavesNoFiles()
     {
         var html = string.Concat(Enumerable.Range(1, 6).Select(n => "<P>Ez a(z) " + n + ". bekezdés, amelyet a felolvasó szépen sorban kimond.</P><Eltavan:BreakPoint></Eltavan:BreakPoint>"));
-        var body = Answering.Of(typeof(mshtml.IHTMLElement), (name, args) => name == "get_innerHTML" ? html : throw new NotSupportedException(name));
-        frmMain.doc = (mshtml.IHTMLDocument2)Answering.Of(typeof(mshtml.IHTMLDocument2), (name, args) => name == "get_body" ? body : throw new NotSupportedException(name));
+        EditorHolds(html);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         var folder = Path.Combine(TestMachine.UserData, "mp3-cancel", Title);
         var dialog = new Frm_Processing("Mp3", folder, false, null);
