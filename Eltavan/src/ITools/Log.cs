@@ -1,5 +1,10 @@
 namespace ITools
 {
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Logolást segítő statikus osztály.
+    /// </summary>
     public static class Log
     {
         static Log()
@@ -7,7 +12,9 @@ namespace ITools
             // Both flags start true, and the log file is named after the product with a ".log"
             // suffix.
             WriteTime = First = true;
-            LogFileName = System.Windows.Forms.Application.ProductName + ".log";
+            // The log file name comes from the product name, so two applications sharing this
+            // class write to separate files.
+            LogFileName = Application.ProductName + ".log";
         }
 
         /// <summary>
@@ -29,6 +36,8 @@ namespace ITools
         {
         }
 
-        public static void Write(string msg, bool t) { }
+        public static void Write(string msg, bool t)
+        {
+        }
     }
 }
