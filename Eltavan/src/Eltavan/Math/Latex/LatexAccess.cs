@@ -174,8 +174,7 @@ namespace Eltavan.Math.Latex
         /// </summary>
         private string charsDecode(string t)
         {
-            MatchEvaluator me = new MatchEvaluator(Delegate);
-            return Regex.Replace(t, @"dexchb\d+bhcxed", me);
+            return Regex.Replace(t, @"dexchb\d+bhcxed", decodeChar);
         }
 
         private string charsDecode(Match m)
@@ -183,7 +182,7 @@ namespace Eltavan.Math.Latex
             return charsDecode(m.Value);
         }
 
-        private string Delegate(Match m)
+        private string decodeChar(Match m)
         {
             return "" + ((char)int.Parse(m.Value.Replace("dexchb", "").Replace("bhcxed", "")));
         }
@@ -320,23 +319,23 @@ namespace Eltavan.Math.Latex
         private string EquationsToOneLine(string t)
         {
             var r = "";
-            var r2 = 0;
+            var pos = 0;
             var b = false;
             while (!b)
             {
-                var r3 = t.Substring(r2).IndexOf(@"\begin{equation}");
-                var r6 = t.Length;
-                var r5 = r6 - r2;
-                if (r3 != -1)
+                var start = t.Substring(pos).IndexOf(@"\begin{equation}");
+                var end = t.Length;
+                var length = end - pos;
+                if (start != -1)
                 {
-                    r3 += r2 + @"\begin{equation}".Length;
-                    r6 = t.Substring(r3).IndexOf(@"\end{equation}");
-                    if (r6 != -1)
+                    start += pos + @"\begin{equation}".Length;
+                    end = t.Substring(start).IndexOf(@"\end{equation}");
+                    if (end != -1)
                     {
-                        r6 += r3;
-                        r5 = r6 - r3;
-                        Log.Write(string.Format("Cserebere: {0} {1} {2} {3}", r2, r3, r6, r5));
-                        r += t.Substring(r2, r3 - r2) + "\r\n";
+                        end += start;
+                        length = end - start;
+                        Log.Write(string.Format("Cserebere: {0} {1} {2} {3}", pos, start, end, length));
+                        r += t.Substring(pos, start - pos) + "\r\n";
                     }
                     else
                     {
@@ -348,9 +347,9 @@ namespace Eltavan.Math.Latex
                     b = true;
                 }
 
-                r += string.Format("\r\n\\begin{{equation}}\r\n{0}\r\n\\end{{equation}}\r\n", ReplaceNewlines(t.Substring(r3, r5)));
-                r2 += r3 + r5 + 1;
-                if (r2 >= t.Length)
+                r += string.Format("\r\n\\begin{{equation}}\r\n{0}\r\n\\end{{equation}}\r\n", ReplaceNewlines(t.Substring(start, length)));
+                pos += start + length + 1;
+                if (pos >= t.Length)
                 {
                     b = true;
                 }
@@ -383,10 +382,10 @@ namespace Eltavan.Math.Latex
             // restored.
             var elat = Encoding.GetEncoding("latin2");
             var b8 = Encoding.UTF8.GetBytes(row);
-            byte[] z = Encoding.Convert(Encoding.UTF8, Encoding.GetEncoding("latin2"), b8);
+            byte[] z = Encoding.Convert(Encoding.UTF8, elat, b8);
             row = elat.GetString(z);
             row = row.Replace(@"\usepackage[utf8]", @"\usepackage[latin2]");
-            File.WriteAllText(tmp, row, Encoding.GetEncoding("latin2"));
+            File.WriteAllText(tmp, row, elat);
             L2Rtf(tmp);
             // The script is expected to leave <tempname>.rtf next to the temporary input.
             f = string.Format("{0}\\{1}.rtf", Path.GetDirectoryName(tmp), Path.GetFileNameWithoutExtension(tmp));

@@ -16,7 +16,7 @@ namespace Eltavan.Math.Latex
 
         private readonly string xNode = "mn";
         private readonly string xBegin = "b";
-        private readonly string xENd = "e";
+        private readonly string xEnd = "e";
         private readonly string xBetween = "m";
 
         internal NodeType()
@@ -37,7 +37,7 @@ namespace Eltavan.Math.Latex
         {
             var r = new XElement(xNode,
                                     new XElement(xBegin, Begin),
-                                    new XElement(xENd, End),
+                                    new XElement(xEnd, End),
                                     new XElement(xBetween, Between));
 
             return r;
@@ -46,7 +46,7 @@ namespace Eltavan.Math.Latex
         private void SetXml(XElement x)
         {
             Begin = x.Element(xBegin).Value;
-            End = x.Element(xENd).Value;
+            End = x.Element(xEnd).Value;
             Between = x.Element(xBetween).Value;
         }
     }
