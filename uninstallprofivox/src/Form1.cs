@@ -19,29 +19,29 @@ namespace uninstallprofivox
         private long jawssize;
         private long magicsize;
         private long zoomtextsize;
-        private float jawssize2;
-        private float magicsize2;
-        private float zoomtextsize2;
+        private float jawssizemb;
+        private float magicsizemb;
+        private float zoomtextsizemb;
         private static long filesnumber;
-        private int n;
-        private RichTextBox rbt;
+        private int runningcopies;
+        private RichTextBox log;
 
     /// <summary>
     /// Matches by a substring of the process name, so any process whose name contains this text is
     /// counted too.
     /// </summary>
-    private int isrun()
+    private int countrunning()
     {
-        int n = 0;
+        int count = 0;
 
         Process[] running = Process.GetProcesses();
 
         foreach (Process p in running)
         {
-            if (p.ProcessName.ToLower().Contains("uninsprfx")) n++;
+            if (p.ProcessName.ToLower().Contains("uninsprfx")) count++;
         }
 
-        return n;
+        return count;
     }
 
 
@@ -60,9 +60,9 @@ namespace uninstallprofivox
       magicsize = 0;
       zoomtextsize = 0;
 
-      n = isrun();
+      runningcopies = countrunning();
 
-      rbt = new RichTextBox();
+      log = new RichTextBox();
 
     }
 
@@ -91,24 +91,24 @@ namespace uninstallprofivox
 
         public static long DirFilesCount(DirectoryInfo d)
         {
-            long size = 0;
+            long count = 0;
             FileInfo[] fis = d.GetFiles();
             DirectoryInfo[] dis = d.GetDirectories();
 
             foreach (DirectoryInfo di in dis)
             {  // Add subdirectory file counts.
-                size+= DirFilesCount(di);
+                count+= DirFilesCount(di);
             }
 
           foreach (FileInfo fi in fis)
           {
-              size++;
+              count++;
           }
 
          // Stores the total in the static field that the path searches print as the file count.
-         filesnumber = size;
+         filesnumber = count;
 
-          return size;
+          return count;
         }
 
     private bool searchinregistry_freedom(string r, string k)
@@ -126,16 +126,16 @@ namespace uninstallprofivox
         {
           // The match is case-insensitive, and the ok check keeps a duplicate match from being
           // logged twice.
-          if (s.Equals(k, System.StringComparison.OrdinalIgnoreCase) && !ok)
+          if (s.Equals(k, StringComparison.OrdinalIgnoreCase) && !ok)
           {
             c++;
-            rbt.AppendText(k + " OK \n");
+            log.AppendText(k + " OK \n");
             ok = true;
           }
         }
 
         // Logs a not-found line so the log shows every key that was checked.
-        if (c == 0) rbt.AppendText("NJNCS " + k + "\n");
+        if (c == 0) log.AppendText("NJNCS " + k + "\n");
       }
       catch
       {
@@ -155,15 +155,15 @@ namespace uninstallprofivox
 
         foreach (string s in p.GetSubKeyNames())
         {
-          if (s.Equals(k, System.StringComparison.OrdinalIgnoreCase) && !ok)
+          if (s.Equals(k, StringComparison.OrdinalIgnoreCase) && !ok)
           {
             c++;
-            rbt.AppendText(k + " OK \n");
+            log.AppendText(k + " OK \n");
             ok = true;
           }
         }
 
-        if (c == 0) rbt.AppendText("NJNCS " + k + "\n");
+        if (c == 0) log.AppendText("NJNCS " + k + "\n");
 
       }
       catch
@@ -190,17 +190,17 @@ namespace uninstallprofivox
           {
             RegistryKey q = p.OpenSubKey(s);
             jawspath = q.GetValue("Target") as string;
-            rbt.AppendText(jawspath + "\n");
+            log.AppendText(jawspath + "\n");
             if (Directory.Exists(jawspath))
             {
               ok = true;
               DirectoryInfo dis = new DirectoryInfo(jawspath);
-              rbt.AppendText(dis.ToString() + " OK size: ");
+              log.AppendText(dis.ToString() + " OK size: ");
               jawssize = DirSize(dis);
               DirFilesCount(dis);
               // Converts bytes to decimal megabytes, e.g. 52428800 bytes becomes 52.4288.
-              jawssize2 = (float)jawssize / 1000000;
-              rbt.AppendText(jawssize.ToString() + " bytes --> " + jawssize2.ToString("0.0000").Remove(5) + "Mb --- files: " + filesnumber.ToString() + "\n");
+              jawssizemb = (float)jawssize / 1000000;
+              log.AppendText(jawssize.ToString() + " bytes --> " + jawssizemb.ToString("0.0000").Remove(5) + "Mb --- files: " + filesnumber.ToString() + "\n");
             }
             else
             {
@@ -229,15 +229,15 @@ namespace uninstallprofivox
 
         foreach (string s in p.GetSubKeyNames())
         {
-          if (s.Equals(k, System.StringComparison.OrdinalIgnoreCase) && !ok)
+          if (s.Equals(k, StringComparison.OrdinalIgnoreCase) && !ok)
           {
             c++;
-            rbt.AppendText(k + " OK \n");
+            log.AppendText(k + " OK \n");
             ok = true;
           }
         }
 
-        if (c == 0) rbt.AppendText("NJNCS " + k + "\n");
+        if (c == 0) log.AppendText("NJNCS " + k + "\n");
       }
       catch
       {
@@ -262,16 +262,16 @@ namespace uninstallprofivox
             RegistryKey q = p.OpenSubKey(s);
 
             magicpath = q.GetValue("Target") as string;
-            rbt.AppendText(magicpath + "\n");
+            log.AppendText(magicpath + "\n");
             if (Directory.Exists(magicpath))
             {
               ok = true;
               DirectoryInfo dis = new DirectoryInfo(magicpath);
-              rbt.AppendText(dis.ToString() + " OK size: ");
+              log.AppendText(dis.ToString() + " OK size: ");
               magicsize = DirSize(dis);
               DirFilesCount(dis);
-              magicsize2 = (float)magicsize / 1000000;
-              rbt.AppendText(magicsize.ToString() + " bytes --> " + magicsize2.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
+              magicsizemb = (float)magicsize / 1000000;
+              log.AppendText(magicsize.ToString() + " bytes --> " + magicsizemb.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
             else
             {
@@ -299,14 +299,14 @@ namespace uninstallprofivox
 
         foreach (string s in p.GetSubKeyNames())
         {
-          if (s.Equals(k, System.StringComparison.OrdinalIgnoreCase) && !ok)
+          if (s.Equals(k, StringComparison.OrdinalIgnoreCase) && !ok)
           {
             c++;
-            rbt.AppendText(k + " OK \n");
+            log.AppendText(k + " OK \n");
             ok = true;
           }
         }
-        if(c ==0) rbt.AppendText("NJNCS " + k + "\n");
+        if(c ==0) log.AppendText("NJNCS " + k + "\n");
       }
       catch
       {
@@ -334,16 +334,16 @@ namespace uninstallprofivox
             if (q == null) continue;
 
             zoomtextpath = q.GetValue("Program Directory") as string;
-            rbt.AppendText(zoomtextpath + "\n");
+            log.AppendText(zoomtextpath + "\n");
             if (Directory.Exists(zoomtextpath))
             {
               ok = true;
               DirectoryInfo dis = new DirectoryInfo(zoomtextpath);
-              rbt.AppendText(dis.ToString() + " OK size: ");
+              log.AppendText(dis.ToString() + " OK size: ");
               zoomtextsize = DirSize(dis);
               DirFilesCount(dis);
-              zoomtextsize2 = (float)zoomtextsize / 1000000;
-              rbt.AppendText(zoomtextsize.ToString() + " bytes --> " + zoomtextsize2.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
+              zoomtextsizemb = (float)zoomtextsize / 1000000;
+              log.AppendText(zoomtextsize.ToString() + " bytes --> " + zoomtextsizemb.ToString("0.0000").Remove(5) + "Mb ---  files: " + filesnumber.ToString() + "\n");
             }
             else
             {
@@ -367,27 +367,27 @@ namespace uninstallprofivox
 
     private bool jawssearch()
     {
-      jaws = searchinregistry_jaws(@"SOFTWARE\\Freedom Scientific", "JAWS");
+      jaws = searchinregistry_jaws(@"SOFTWARE\Freedom Scientific", "JAWS");
 
       return jaws;
     }
 
     private bool magicsearch()
     {
-      magic = searchinregistry_magic(@"SOFTWARE\\Freedom Scientific", "MAGic");
+      magic = searchinregistry_magic(@"SOFTWARE\Freedom Scientific", "MAGic");
 
       return magic;
     }
 
     private bool zoomtextsearch()
     {
-      zoomtext = searchinregistry_zoomtext(@"SOFTWARE\\Ai Squared", "ZoomText Xtra");
+      zoomtext = searchinregistry_zoomtext(@"SOFTWARE\Ai Squared", "ZoomText Xtra");
 
       // The install path is checked only after the product key is confirmed, and the flag ends
       // true only if that directory exists.
       if (zoomtext)
       {
-        zoomtext = searchinregistry_zoomtextpath(@"SOFTWARE\\Ai Squared\ZoomText Xtra");
+        zoomtext = searchinregistry_zoomtextpath(@"SOFTWARE\Ai Squared\ZoomText Xtra");
       }
 
       return zoomtext;
@@ -427,13 +427,13 @@ namespace uninstallprofivox
 
     private void Form1_Load(object sender, EventArgs e)
     {
-        // isrun counts this executable's own process too, so n below 2 means no other copy is
+        // countrunning counts this executable's own process too, so below 2 no other copy is
         // running; a second copy closes at once.
-        if (n < 2)
+        if (runningcopies < 2)
         {
             searchprograms();
             // The pause leaves the registry search results settled before the form decides.
-            System.Threading.Thread.Sleep(1000);
+            Thread.Sleep(1000);
 
             // When either of the first two products is found, the engine is kept and the form
             // closes without asking. When only the third is found, the form stays visible on top
@@ -479,7 +479,7 @@ namespace uninstallprofivox
 
       // The log is written here so that every exit path, whether uninstall, refusal or early
       // close, leaves the collected registry results on disk.
-      rbt.SaveFile(@"C:\prxunins.log", RichTextBoxStreamType.PlainText);
+      log.SaveFile(@"C:\prxunins.log", RichTextBoxStreamType.PlainText);
 
       //self deleting from the disk
 
