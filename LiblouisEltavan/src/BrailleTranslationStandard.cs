@@ -70,14 +70,14 @@ namespace LiblouisEltavan
       bool idDefined = false, displayedNameDefined = false, defaultBrailleEncodingDefined = false;
       // actualLine counts every line, including blank and comment lines, so error messages give
       // the real 1-based line number.
-      foreach(var line0 in fileContents)
+      foreach(var line in fileContents)
       {
         actualLine++;
         // Only the first character of the trimmed line decides its kind, so "{x" still opens a
         // block and "}x" still closes one.
-        string line1 = line0.Trim();
-        if(line1 == string.Empty) continue;
-        switch(line1[0])
+        string trimmedLine = line.Trim();
+        if(trimmedLine == string.Empty) continue;
+        switch(trimmedLine[0])
         {
           case '#': //komment
             break;
@@ -130,7 +130,7 @@ namespace LiblouisEltavan
             {
               // Splits on the first '=' only, so values may contain '='; key and value are both
               // trimmed.
-              var properties = line0.Split(new[] { '=' }, 2);
+              var properties = line.Split(new[] { '=' }, 2);
               var propertyKey = properties[0].Trim();
               if(propertyKey == string.Empty)
               {

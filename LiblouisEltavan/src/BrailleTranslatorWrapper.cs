@@ -440,7 +440,7 @@ namespace LiblouisEltavan
 
       // Hyphenation dictionaries are appended to the tables for every standard except hu-hu-g1 and
       // hu-hu-g2.
-      bool  hy = !(bts.id == "hu-hu-g1" || bts.id == "hu-hu-g2");
+      bool useHyphenation = !(bts.id == "hu-hu-g1" || bts.id == "hu-hu-g2");
 
       var toolFolder = exePath;
       if(toolFolder.Length > 0 && toolFolder.EndsWith(@"\"))
@@ -454,10 +454,10 @@ namespace LiblouisEltavan
         "-f", string.Format("{0}{1},{2}", exePath, bts.configFile, tempConfigFilePath),  //order is important !
         "-CliteraryTextTable=" +
             (useEncoding ? string.Format("{0},", brailleEncodingFilePath) : string.Empty) +
-            string.Format("{0}{1}", exePath, bts.literaryTextTable) + (hy ? string.Format(",{0}{1}", exePath, bts.hyphenationDictionary) : string.Empty),
+            string.Format("{0}{1}", exePath, bts.literaryTextTable) + (useHyphenation ? string.Format(",{0}{1}", exePath, bts.hyphenationDictionary) : string.Empty),
         "-CmathtextTable=" + 
             (useEncoding ? string.Format("{0},", brailleEncodingFilePath) : string.Empty) +
-            string.Format("{0}{1}", exePath, bts.mathtextTable) + (hy ? string.Format(",{0}{1}", exePath, bts.hyphenationDictionary) : string.Empty)
+            string.Format("{0}{1}", exePath, bts.mathtextTable) + (useHyphenation ? string.Format(",{0}{1}", exePath, bts.hyphenationDictionary) : string.Empty)
       };
 
       string parameters_escaped;
@@ -467,16 +467,16 @@ namespace LiblouisEltavan
       }
       catch(Exception exc)
       {
-        var dummy = new StringBuilder();
+        var parameterList = new StringBuilder();
         foreach(var item in parameters)
         {
-          dummy.Append(item).Append(' ');
+          parameterList.Append(item).Append(' ');
         }
-        if(dummy.Length > 0)
+        if(parameterList.Length > 0)
         {
-          dummy.Length -= 1;
+          parameterList.Length -= 1;
         }
-        throw new Exception(string.Format("RunFile2Brl: nem sikerült escape-elni a parancs paraméterlistáját '{0}': {1}.", dummy.ToString(), exc), exc);
+        throw new Exception(string.Format("RunFile2Brl: nem sikerült escape-elni a parancs paraméterlistáját '{0}': {1}.", parameterList.ToString(), exc), exc);
       }
       parameters_escaped = String.Format("-w {0} ", tempPath) + parameters_escaped;
       WriteDebug(@"c:\dextemp\logpath.txt", String.Format("Temp path = {0}\nfile2brl params = {1}", tempPath, parameters_escaped));
@@ -684,9 +684,9 @@ namespace LiblouisEltavan
       // Percent of input length consumed by output so far, capped at 100; e.g. 50 of 200
       // characters gives 25.
       int p = (int)Math.Round((hundred * (progressPosition += line.Length)) / (double)fullText.Length);
-      if(p > 100)
+      if(p > hundred)
       {
-        p = 100;
+        p = hundred;
       }
       if(p == shownPercent)
       {

@@ -29,18 +29,18 @@ namespace LiblouisEltavan
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm_Progress));
-      this.progressBar_latex = new System.Windows.Forms.ProgressBar();
+      this.progressBar_braille = new System.Windows.Forms.ProgressBar();
       this.button_Cancel = new System.Windows.Forms.Button();
       this.SuspendLayout();
       // 
-      // progressBar_latex
+      // progressBar_braille
       // 
-      this.progressBar_latex.AccessibleName = "Folyamatjelző";
-      this.progressBar_latex.Location = new System.Drawing.Point(19, 19);
-      this.progressBar_latex.Name = "progressBar_latex";
-      this.progressBar_latex.Size = new System.Drawing.Size(237, 23);
-      this.progressBar_latex.TabIndex = 0;
-      this.progressBar_latex.UseWaitCursor = true;
+      this.progressBar_braille.AccessibleName = "Folyamatjelző";
+      this.progressBar_braille.Location = new System.Drawing.Point(19, 19);
+      this.progressBar_braille.Name = "progressBar_braille";
+      this.progressBar_braille.Size = new System.Drawing.Size(237, 23);
+      this.progressBar_braille.TabIndex = 0;
+      this.progressBar_braille.UseWaitCursor = true;
       // 
       // button_Cancel
       // 
@@ -60,7 +60,7 @@ namespace LiblouisEltavan
       this.CancelButton = this.button_Cancel;
       this.ClientSize = new System.Drawing.Size(275, 98);
       this.Controls.Add(this.button_Cancel);
-      this.Controls.Add(this.progressBar_latex);
+      this.Controls.Add(this.progressBar_braille);
       this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.MaximizeBox = false;
@@ -74,7 +74,7 @@ namespace LiblouisEltavan
 
     #endregion
 
-    private System.Windows.Forms.ProgressBar progressBar_latex;
+    private System.Windows.Forms.ProgressBar progressBar_braille;
     private System.Windows.Forms.Button button_Cancel;
   }
 }

@@ -16,7 +16,7 @@ namespace LiblouisEltavan
 
     internal void SetPercent(int p)
     {
-      progressBar_latex.Value = p;
+      progressBar_braille.Value = p;
     }
 
     internal void CloseDialog()

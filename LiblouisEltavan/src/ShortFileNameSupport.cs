@@ -18,8 +18,7 @@ namespace LiblouisEltavan
       // The API returns zero on failure, so the result is then an empty string rather than an
       // exception.
       var len = GetShortPathName(long_name, output_name, output_name.Length);
-      string dummy = new string(output_name);
-      return dummy.Substring(0, (int)len);
+      return new string(output_name).Substring(0, (int)len);
     }
   }
 
