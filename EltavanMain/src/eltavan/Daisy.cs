@@ -542,22 +542,22 @@ namespace eltavan
                     int g;
                     if ((g = sarr.LastIndexOf(code[ind + i - 1])) != -1)
                     {
-                        bool foo = true;
+                        bool matches = true;
                         if (g > 0 && ind + i - 1 >= g)
                         {
-                            for (int j = 1; j < g + 1 && foo; j++)
+                            for (int j = 1; j < g + 1 && matches; j++)
                             {
-                                foo = (code[ind + i - j - 1] == sarr[g - j]);
+                                matches = (code[ind + i - j - 1] == sarr[g - j]);
                             }
                         }
-                        if (foo && g < (sarr.Length - 1) && (code.Length - ind - i + 1) >= (sarr.Length - g))
+                        if (matches && g < (sarr.Length - 1) && (code.Length - ind - i + 1) >= (sarr.Length - g))
                         {
-                            for (int j = 1; j < sarr.Length - g && foo; j++)
+                            for (int j = 1; j < sarr.Length - g && matches; j++)
                             {
-                                foo = (code[ind + i + j - 1] == sarr[g + j]);
+                                matches = (code[ind + i + j - 1] == sarr[g + j]);
                             }
                         }
-                        if (foo)
+                        if (matches)
                         {
                             i = 0;
                         }
@@ -708,7 +708,7 @@ namespace eltavan
         /// <summary>
         /// Converts the editor HTML into a DAISY 2005 book in path\title\: a dtbook XML, one or
         /// more SMIL and MP3 pairs, an NCX and an OPF package. The HTML is scanned one character at
-        /// a time and elements are built on the huge stack, where index 0 is bodymatter and the top
+        /// a time and elements are built on elementStack, where index 0 is bodymatter and the top
         /// is the sentence being filled. Each finished sentence is spoken and gets a SMIL par.
         /// </summary>
         public void ConvertToDaisy(HtmlElement html, DirectoryInfo path, string title, bool onlyText, BackgroundWorker worker, DoWorkEventArgs e)
@@ -964,15 +964,15 @@ namespace eltavan
                 dauthor.AppendChild(text3);
                 makeAudioTag(doc2, dauthor, filenames.ElementAt(1).ElementAt(4), writeTimeSpan(titleTime), writeTimeSpan(totalTime), false);
                 torzs2.AppendChild(dauthor);
-                // huge is the stack for dtbook elements and xhuge is the stack for NCX navPoints.
+                // elementStack holds the open dtbook elements and navPointStack the open NCX navPoints.
                 // Both start with their root element, bodymatter and navMap.
-                var huge = new List<XmlNode>();
-                var xhuge = new List<XmlNode>();
-                huge.Add(bodymatt);
+                var elementStack = new List<XmlNode>();
+                var navPointStack = new List<XmlNode>();
+                elementStack.Add(bodymatt);
                 m = doc2.CreateElement("navMap");
-                xhuge.Add(m);
+                navPointStack.Add(m);
                 m = doc.CreateElement("sent");
-                huge.Add(m);
+                elementStack.Add(m);
                 // Character 0x1A is turned into a space before scanning.
                 html.InnerHtml = html.InnerHtml.Replace(Convert.ToChar(Convert.ToUInt32("1A", 16)), Convert.ToChar(Convert.ToUInt32("20", 16)));
                 string htmlstr = html.InnerHtml;
@@ -993,10 +993,10 @@ namespace eltavan
                 int fileindex = 1;
                 int fileindex2 = 1;
                 whichTag which = new whichTag("");
-                // naf is the scan position. pPhar is 0 for no pending close, 1 for a sentence end
+                // pos is the scan position. pPhar is 0 for no pending close, 1 for a sentence end
                 // and 2 for a closed paragraph or heading that still has to be folded into its
                 // parent.
-                int naf = 0;
+                int pos = 0;
                 int pPhar = 0;
                 int mindex = 1;
                 bool breakadded = false;
@@ -1007,19 +1007,19 @@ namespace eltavan
                 {
                     exceptionarr.Add(anexc.Attributes.GetNamedItem("Exception").Value);
                 }
-                while (naf < htmlstr.Length)
+                while (pos < htmlstr.Length)
                 {
-                    // Progress is naf * 100 / length, from 0 to 99. It is computed in int.
-                    worker.ReportProgress(naf * 100 / htmlstr.Length);
+                    // Progress is pos * 100 / length, from 0 to 99. It is computed in int.
+                    worker.ReportProgress(pos * 100 / htmlstr.Length);
                     //while there is a tag to read and no paragraph end or breakpoint is pending
-                    while (naf < htmlstr.Length && 
+                    while (pos < htmlstr.Length && 
                         (
-                            (htmlstr[naf] == '<' && pPhar < 2 && !breakdetected)
+                            (htmlstr[pos] == '<' && pPhar < 2 && !breakdetected)
                         )
                     ) 
                     {
                         //read the whole current tag
-                        naf++;
+                        pos++;
                         if (worker.CancellationPending)
                         {
                             e.Cancel = true;
@@ -1027,16 +1027,16 @@ namespace eltavan
                         }
                         // A leading '/' marks an end tag. It is skipped so currenttag holds just
                         // the name and attributes.
-                        start = (htmlstr[naf] != '/');
+                        start = (htmlstr[pos] != '/');
                         if (!start)
                         {
-                            naf++;
+                            pos++;
                         }
                         currenttag = "";
-                        while (htmlstr[naf] != '>')
+                        while (htmlstr[pos] != '>')
                         {
-                            currenttag += htmlstr[naf].ToString();
-                            naf++;
+                            currenttag += htmlstr[pos].ToString();
+                            pos++;
                         }
                         if (start && getLastSAPIName(currenttag) != "")
                         {
@@ -1074,10 +1074,10 @@ namespace eltavan
                         {
                             resid = frmMain.StrPathToUserSettingsDir + "\\" + frmMain.documentSettingsXml.SelectSingleNode("Settings//Document//Title").InnerXml +
                                 "\\Files\\" + currenttag.Substring(26, currenttag.Length - 27);
-                            if (huge.Last().InnerText != "")
+                            if (elementStack.Last().InnerText != "")
                             {
-                                mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle2(huge.Last().InnerText), sapilan), voicenode);
-                                audiostring += AudioHandle2(huge.Last().InnerText);
+                                mp3writer.WriteToMp3File(NormalizeHTMLAndApplyExceptions(AudioHandle2(elementStack.Last().InnerText), sapilan), voicenode);
+                                audiostring += AudioHandle2(elementStack.Last().InnerText);
                             }
                             mp3writer.insertAudioIntoMp3(resid);
                         }
@@ -1090,9 +1090,9 @@ namespace eltavan
                                 // A table that opens inside a paragraph first closes the
                                 // paragraph's pending sentence. breakadded then reopens a p after
                                 // the table ends.
-                                if (lastIndOf(huge, "p") != -1 && which.newtag == "table" && huge.Count > 2)
+                                if (lastIndOf(elementStack, "p") != -1 && which.newtag == "table" && elementStack.Count > 2)
                                 {
-                                    m = huge.Last();
+                                    m = elementStack.Last();
                                     makeAttrs(doc, 
                                         m, 
                                         index, 
@@ -1111,19 +1111,19 @@ namespace eltavan
                                         makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2),
                                         filenames.ElementAt(1).ElementAt(4), "", "", true);
                                     }
-                                    huge.ElementAt(huge.Count - 2).AppendChild(m);
-                                    huge.Remove(huge.Last());
-                                    huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
-                                    huge.Remove(huge.Last());
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(m);
+                                    elementStack.Remove(elementStack.Last());
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(elementStack.Last());
+                                    elementStack.Remove(elementStack.Last());
                                     index++;
                                     breakadded = true;
                                 }
                                 else
                                 {
-                                    huge.Remove(huge.Last());
+                                    elementStack.Remove(elementStack.Last());
                                 }
                                 m = doc.CreateElement(currenttag);
-                                huge.Add(m);
+                                elementStack.Add(m);
                                 for (int j = 0; j < which.tableattrs.Count; j += 2)
                                 {
                                     XmlAttribute attr = doc.CreateAttribute(which.tableattrs[j]);
@@ -1131,15 +1131,15 @@ namespace eltavan
                                     m.Attributes.Append(attr);
                                 }
                                 m = doc.CreateElement("sent");
-                                huge.Add(m);
+                                elementStack.Add(m);
                             }
                             else
                             {
                                 // A sentence that still holds text when its cell or table closes
                                 // is closed and spoken first, as at a paragraph's end.
-                                if (huge.Last().InnerXml != "")
+                                if (elementStack.Last().InnerXml != "")
                                 {
-                                    m = huge.Last();
+                                    m = elementStack.Last();
                                     makeAttrs(doc, m, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(3));
                                     if (!onlyText)
                                     {
@@ -1153,29 +1153,29 @@ namespace eltavan
                                         makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                             "", "", true);
                                     }
-                                    huge.ElementAt(huge.Count - 2).AppendChild(m);
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(m);
                                     index++;
                                 }
-                                huge.Remove(huge.Last());
-                                huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
-                                huge.Remove(huge.Last());
+                                elementStack.Remove(elementStack.Last());
+                                elementStack.ElementAt(elementStack.Count - 2).AppendChild(elementStack.Last());
+                                elementStack.Remove(elementStack.Last());
                                 if (breakadded && which.newtag == "table")
                                 {
                                     m = doc.CreateElement("p");
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                     breakadded = false;
                                 }
                                 m = doc.CreateElement("sent");
-                                huge.Add(m);
+                                elementStack.Add(m);
                             }
                         }
                         else if (which.type == "list")
                         {
                             if (start)
                             {
-                                if (huge.Last().InnerXml != "")
+                                if (elementStack.Last().InnerXml != "")
                                 {
-                                    m = huge.Last();
+                                    m = elementStack.Last();
                                     makeAttrs(doc, m, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(3));
                                     if (m.InnerText != "")
                                     {
@@ -1206,16 +1206,16 @@ namespace eltavan
                                     // Every open element above bodymatter is folded into its
                                     // parent before the list starts, so the list becomes a sibling
                                     // of the closed text.
-                                    for (int k = huge.Count() - 2; k > 0; k--)
+                                    for (int k = elementStack.Count() - 2; k > 0; k--)
                                     {
-                                        huge.ElementAt(k).AppendChild(huge.ElementAt(k + 1));
-                                        huge.RemoveAt(k + 1);
+                                        elementStack.ElementAt(k).AppendChild(elementStack.ElementAt(k + 1));
+                                        elementStack.RemoveAt(k + 1);
                                     }
                                     index++;
                                 }
                                 else
                                 {
-                                    huge.Remove(huge.Last());
+                                    elementStack.Remove(elementStack.Last());
                                 }
                                 if (which.newtag != "li")
                                 {
@@ -1232,15 +1232,15 @@ namespace eltavan
                                 {
                                     m = doc.CreateElement(currenttag);
                                 }
-                                huge.Add(m);
+                                elementStack.Add(m);
                                 m = doc.CreateElement("sent");
-                                huge.Add(m);
+                                elementStack.Add(m);
                             }
                             else
                             {
                                 if (which.newtag == "li")
                                 {
-                                    m = huge.Last();
+                                    m = elementStack.Last();
                                     makeAttrs(doc, 
                                         m, 
                                         index, 
@@ -1271,20 +1271,20 @@ namespace eltavan
                                         "", "", true);
                                     }
                                     index++;
-                                    huge.ElementAt(huge.Count - 2).AppendChild(m);
-                                    huge.Remove(huge.Last());
-                                    huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
-                                    huge.Remove(huge.Last());
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(m);
+                                    elementStack.Remove(elementStack.Last());
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(elementStack.Last());
+                                    elementStack.Remove(elementStack.Last());
                                     m = doc.CreateElement("sent");
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                 }
                                 if ((which.newtag == "ol" || which.newtag == "ul"))
                                 {
-                                    huge.Remove(huge.Last());
-                                    huge.ElementAt(huge.Count - 2).AppendChild(huge.Last());
-                                    huge.Remove(huge.Last());
+                                    elementStack.Remove(elementStack.Last());
+                                    elementStack.ElementAt(elementStack.Count - 2).AppendChild(elementStack.Last());
+                                    elementStack.Remove(elementStack.Last());
                                     m = doc.CreateElement("sent");
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                 }
                             }
                         }
@@ -1314,9 +1314,9 @@ namespace eltavan
                                 {
                                     // A new paragraph closes the open sentence, inside a table
                                     // cell too.
-                                    if (huge.Last().InnerXml != "")
+                                    if (elementStack.Last().InnerXml != "")
                                     {
-                                        m = huge.Last();
+                                        m = elementStack.Last();
                                         makeAttrs(doc, 
                                             m, 
                                             index, 
@@ -1335,18 +1335,18 @@ namespace eltavan
                                             makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                                 "", "", true);
                                         }
-                                        huge.ElementAt(huge.Count - 2).AppendChild(m);
-                                        huge.Remove(huge.Last());
+                                        elementStack.ElementAt(elementStack.Count - 2).AppendChild(m);
+                                        elementStack.Remove(elementStack.Last());
                                         index++;
                                     }
                                     else
                                     {
-                                        huge.Remove(huge.Last());
+                                        elementStack.Remove(elementStack.Last());
                                     }
                                     m = doc.CreateElement(currenttag);
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                     m = doc.CreateElement("sent");
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                 }
                                 else
                                 {
@@ -1361,7 +1361,7 @@ namespace eltavan
                                         currenttag = "em";
                                     }
                                     m = doc.CreateElement(currenttag);
-                                    huge.Add(m);
+                                    elementStack.Add(m);
                                 }
                             }
                             else
@@ -1370,44 +1370,44 @@ namespace eltavan
                                 // parent only when it has content. Empty inline tags disappear.
                                 if (which.type != "phar" && which.type != "hline")
                                 {
-                                    m = huge.Last();
-                                    huge.Remove(huge.Last());
+                                    m = elementStack.Last();
+                                    elementStack.Remove(elementStack.Last());
                                     if (m.InnerXml != "")
                                     {
-                                        huge.Last().AppendChild(m);
+                                        elementStack.Last().AppendChild(m);
                                     }
                                 }
                                 else if (
-                                    huge.Last().InnerXml != "" 
-                                    ||  huge.ElementAt(1).FirstChild != null 
-                                    || lastIndOf(huge, "table") != -1
+                                    elementStack.Last().InnerXml != "" 
+                                    ||  elementStack.ElementAt(1).FirstChild != null 
+                                    || lastIndOf(elementStack, "table") != -1
                                 )
                                 {
                                     pPhar = 2;
                                     if (which.type == "hline")
                                     {
-                                        string innertext = huge.Last().InnerXml;
+                                        string innertext = elementStack.Last().InnerXml;
                                         int hindex = index;
                                         // When the heading's own sentence is empty, or it already
                                         // holds written sentences, the label is taken from the
                                         // nearest h element on the stack. Its first child's id,
                                         // for example "x_12", gives the index 12 after the
                                         // two-character prefix.
-                                        if (huge.Last().InnerXml == "" || huge.ElementAt(huge.Count - 2).FirstChild != null)
+                                        if (elementStack.Last().InnerXml == "" || elementStack.ElementAt(elementStack.Count - 2).FirstChild != null)
                                         {
-                                            int fheader = huge.Count() - 1;
-                                            while (huge.ElementAt(fheader).Name.Substring(0, 1) != "h")
+                                            int fheader = elementStack.Count() - 1;
+                                            while (elementStack.ElementAt(fheader).Name.Substring(0, 1) != "h")
                                             {
                                                 fheader--;
                                             }
-                                            innertext = huge.ElementAt(fheader).InnerText;
-                                            if (huge.Last().InnerXml != "")
+                                            innertext = elementStack.ElementAt(fheader).InnerText;
+                                            if (elementStack.Last().InnerXml != "")
                                             {
-                                                innertext += huge.Last().InnerXml;
+                                                innertext += elementStack.Last().InnerXml;
                                             }
-                                            hindex = Convert.ToInt32(huge.ElementAt(fheader).FirstChild.Attributes.Item(0).Value.Substring(2, huge.ElementAt(fheader).FirstChild.Attributes.Item(0).Value.Length - 2));
+                                            hindex = Convert.ToInt32(elementStack.ElementAt(fheader).FirstChild.Attributes.Item(0).Value.Substring(2, elementStack.ElementAt(fheader).FirstChild.Attributes.Item(0).Value.Length - 2));
                                         }
-                                        makencxtags(doc2, xhuge, currenttag, innertext, filenames.ElementAt(1).ElementAt(3), smilid, hindex, (fileindex2));
+                                        makencxtags(doc2, navPointStack, currenttag, innertext, filenames.ElementAt(1).ElementAt(3), smilid, hindex, (fileindex2));
                                         fileindex2++;
                                     }
                                 }
@@ -1415,15 +1415,15 @@ namespace eltavan
                                 {
                                     // An empty paragraph close only drops the open sentence slot.
                                     int sentpos = 1;
-                                    while (sentpos < huge.Count && huge.ElementAt(sentpos).LocalName != "sent")
+                                    while (sentpos < elementStack.Count && elementStack.ElementAt(sentpos).LocalName != "sent")
                                     {
                                         sentpos++;
                                     }
-                                    huge.RemoveAt(sentpos);
+                                    elementStack.RemoveAt(sentpos);
                                 }
                             }
                         }
-                        naf++;
+                        pos++;
                     }
                     // Folds the closed paragraph or heading into its parent. An empty element
                     // takes the pending sentence's text as its own content. An element whose only
@@ -1432,20 +1432,20 @@ namespace eltavan
                     if (pPhar == 2)
                     {
                         int pTag;
-                        if ((pTag = lastIndOf(huge, "p")) == -1)
+                        if ((pTag = lastIndOf(elementStack, "p")) == -1)
                         {
                             int j = 1;
                             // With no open p, the lowest-numbered open heading h1 to h6 is used.
-                            while ((pTag = lastIndOf(huge, "h" + j.ToString())) == -1 && j <= 6)
+                            while ((pTag = lastIndOf(elementStack, "h" + j.ToString())) == -1 && j <= 6)
                             {
                                 j++;
                             }
                         }
-                        if (huge.ElementAt(pTag).InnerXml == "")
+                        if (elementStack.ElementAt(pTag).InnerXml == "")
                         {
-                            huge.ElementAt(pTag).InnerXml = huge.ElementAt(pTag + 1).InnerXml;
-                            huge.RemoveAt(pTag + 1);
-                            m = huge.ElementAt(pTag);
+                            elementStack.ElementAt(pTag).InnerXml = elementStack.ElementAt(pTag + 1).InnerXml;
+                            elementStack.RemoveAt(pTag + 1);
+                            m = elementStack.ElementAt(pTag);
                             makeAttrs(doc, 
                                 m, 
                                 index,
@@ -1464,23 +1464,23 @@ namespace eltavan
                                 makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                     "", "", true);
                             }
-                            huge.ElementAt(pTag - 1).AppendChild(huge.ElementAt(pTag));
-                            huge.RemoveAt(pTag);
+                            elementStack.ElementAt(pTag - 1).AppendChild(elementStack.ElementAt(pTag));
+                            elementStack.RemoveAt(pTag);
                             m = doc.CreateElement("sent");
-                            huge.Add(m);
+                            elementStack.Add(m);
                             index++;
                         }
-                        else if (huge.ElementAt(pTag).InnerText == huge.ElementAt(pTag).FirstChild.InnerText && huge.ElementAt(pTag + 1).InnerXml == "")
+                        else if (elementStack.ElementAt(pTag).InnerText == elementStack.ElementAt(pTag).FirstChild.InnerText && elementStack.ElementAt(pTag + 1).InnerXml == "")
                         {
-                            m = huge.ElementAt(pTag);
-                            huge.ElementAt(pTag - 1).AppendChild(huge.ElementAt(pTag));
-                            huge.RemoveAt(pTag);
+                            m = elementStack.ElementAt(pTag);
+                            elementStack.ElementAt(pTag - 1).AppendChild(elementStack.ElementAt(pTag));
+                            elementStack.RemoveAt(pTag);
                         }
                         else
                         {
-                            if (huge.Last().InnerXml != "")
+                            if (elementStack.Last().InnerXml != "")
                             {
-                                m = huge.ElementAt(pTag + 1);
+                                m = elementStack.ElementAt(pTag + 1);
                                 makeAttrs(doc, m,
                                     index, xmlid, smilid, filenames.ElementAt(1).ElementAt(3));
                                 if (!onlyText)
@@ -1495,38 +1495,38 @@ namespace eltavan
                                     makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                         "", "", true);
                                 }
-                                huge.ElementAt(pTag).AppendChild(huge.ElementAt(pTag + 1));
-                                huge.RemoveAt(pTag + 1);
+                                elementStack.ElementAt(pTag).AppendChild(elementStack.ElementAt(pTag + 1));
+                                elementStack.RemoveAt(pTag + 1);
                                 m = doc.CreateElement("sent");
-                                huge.Add(m);
+                                elementStack.Add(m);
                                 index++;
                             }
-                            huge.ElementAt(pTag - 1).AppendChild(huge.ElementAt(pTag));
-                            huge.RemoveAt(pTag);
+                            elementStack.ElementAt(pTag - 1).AppendChild(elementStack.ElementAt(pTag));
+                            elementStack.RemoveAt(pTag);
                         }
                     }
                     pPhar = 0;
                     // Reads text up to the next tag or line break. It stops after a sentence end
                     // and consumes move characters, so that sentence can be closed before more
                     // text is read.
-                    while (naf < htmlstr.Length && (htmlstr[naf] != '<' && Convert.ToInt32(htmlstr[naf]) != 13 && Convert.ToInt32(htmlstr[naf]) != 10))
+                    while (pos < htmlstr.Length && (htmlstr[pos] != '<' && Convert.ToInt32(htmlstr[pos]) != 13 && Convert.ToInt32(htmlstr[pos]) != 10))
                     {
                         // &nbsp; is dropped from the text.
-                        if (htmlstr.Length - naf > 5 && htmlstr.ToString().Substring(naf, 6) == "&nbsp;")
+                        if (htmlstr.Length - pos > 5 && htmlstr.ToString().Substring(pos, 6) == "&nbsp;")
                         {
-                            naf += 6;
+                            pos += 6;
                         }
-                        else if (which.type != "hline" && isSent(htmlstr, naf))
+                        else if (which.type != "hline" && isSent(htmlstr, pos))
                         {
                             pPhar = 1;
-                            nchars += htmlstr.ToString().Substring(naf, move);
-                            naf += move;
+                            nchars += htmlstr.ToString().Substring(pos, move);
+                            pos += move;
                         }
                         else
                         {
                             pPhar = 0;
-                            nchars += htmlstr[naf].ToString();
-                            naf++;
+                            nchars += htmlstr[pos].ToString();
+                            pos++;
                         }
                         if (pPhar == 0)
                         {
@@ -1534,13 +1534,13 @@ namespace eltavan
                         }
                         break;
                     }
-                    while (naf < htmlstr.Length && (Convert.ToInt32(htmlstr[naf]) == 13 || Convert.ToInt32(htmlstr[naf]) == 10))
+                    while (pos < htmlstr.Length && (Convert.ToInt32(htmlstr[pos]) == 13 || Convert.ToInt32(htmlstr[pos]) == 10))
                     {
-                        naf++;
+                        pos++;
                     }
                     if (nchars != "")
                     {
-                        huge.Last().InnerXml += nchars;
+                        elementStack.Last().InnerXml += nchars;
                         nchars = "";
                     }
                     // A sentence is closed at a sentence end, and also when a voice or breakpoint
@@ -1548,20 +1548,20 @@ namespace eltavan
                     if (pPhar != 0 || ((currenttag == "eltavan:sapi" || currenttag == "eltavan:breakpoint") && !start))
                     {
                         int j = 1;
-                        while (huge.ElementAt(j).LocalName != "sent")
+                        while (elementStack.ElementAt(j).LocalName != "sent")
                         {
                             j++;
                         }
-                        if (huge.Count() - 1 != j)
+                        if (elementStack.Count() - 1 != j)
                         {
                             // Inline elements above the sentence are folded into it so the spoken
                             // text covers all of them.
-                            for (int k = huge.Count() - 1; k > j; k--)
+                            for (int k = elementStack.Count() - 1; k > j; k--)
                             {
-                                huge.ElementAt(k - 1).AppendChild(huge.ElementAt(k));
+                                elementStack.ElementAt(k - 1).AppendChild(elementStack.ElementAt(k));
                             }
                         }
-                        m = huge.ElementAt(j);
+                        m = elementStack.ElementAt(j);
                         makeAttrs(doc, 
                             m, 
                             index,
@@ -1580,22 +1580,22 @@ namespace eltavan
                             makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                 "", "", true);
                         }
-                        huge.ElementAt(j - 1).AppendChild(m);
+                        elementStack.ElementAt(j - 1).AppendChild(m);
                         // After closing, the sentence and the inline elements above it are
                         // replaced by new empty copies. Formatting that is still open continues
                         // into the next sentence.
-                        for (int k = huge.Count() - 1; k >= j; k--)
+                        for (int k = elementStack.Count() - 1; k >= j; k--)
                         {
-                            m = doc.CreateElement(huge.ElementAt(k).LocalName);
-                            huge.RemoveAt(k);
-                            huge.Insert(k, m);
+                            m = doc.CreateElement(elementStack.ElementAt(k).LocalName);
+                            elementStack.RemoveAt(k);
+                            elementStack.Insert(k, m);
                         }
                         index++;
                     }
-                    else if (naf >= htmlstr.Length && m.InnerXml != "")
+                    else if (pos >= htmlstr.Length && m.InnerXml != "")
                     {
-                        m = huge.Last();
-                        huge.Remove(huge.Last());
+                        m = elementStack.Last();
+                        elementStack.Remove(elementStack.Last());
                         makeAttrs(doc, 
                             m, 
                             index,
@@ -1614,7 +1614,7 @@ namespace eltavan
                             makesmiltags(xdoc, seq, index, xmlid, smilid, filenames.ElementAt(1).ElementAt(2), filenames.ElementAt(1).ElementAt(4),
                                 "", "", true);
                         }
-                        huge.Last().AppendChild(m);
+                        elementStack.Last().AppendChild(m);
                     }
                     pPhar = 0;
                     // Splitting closes and tags the current MP3, saves its SMIL and opens file
@@ -1695,11 +1695,11 @@ namespace eltavan
                             });
                     }
                 }
-                huge.RemoveRange(0, huge.Count);
+                elementStack.RemoveRange(0, elementStack.Count);
                 mp3writer.TagMp3File(mindex, workfolder + filenames.ElementAt(1).ElementAt(4));
                 if (!figureItsHere)
                 {
-                    makencxtags(doc2, xhuge, "empty", title, filenames.ElementAt(1).ElementAt(3), smilid, 1, fileindex2);
+                    makencxtags(doc2, navPointStack, "empty", title, filenames.ElementAt(1).ElementAt(3), smilid, 1, fileindex2);
                 }
                 if (!onlyText && File.Exists(workfolder + filenames.ElementAt(1).ElementAt(4)))
                 {
@@ -1851,39 +1851,39 @@ namespace eltavan
                 doc3.Save(workfolder + filenames.ElementAt(1).ElementAt(0));
                 // Closes the open navPoints left on the NCX stack into their parents, down to the
                 // navMap.
-                if (xhuge.Count() > 1)
+                if (navPointStack.Count() > 1)
                 {
-                    xhuge.ElementAt(xhuge.Count() - 2).AppendChild(xhuge.Last());
-                    xhuge.Remove(xhuge.Last());
+                    navPointStack.ElementAt(navPointStack.Count() - 2).AppendChild(navPointStack.Last());
+                    navPointStack.Remove(navPointStack.Last());
                 }
-                if (xhuge.Count > 1)
+                if (navPointStack.Count > 1)
                 {
-                    while (xhuge.Count() > 2 &&
-                        Convert.ToChar(xhuge.Last().Attributes.Item(1).Value.Substring(1, 1)) >
-                        Convert.ToChar(xhuge.ElementAt(xhuge.Count() - 2).Attributes.Item(1).Value.Substring(1, 1)))
+                    while (navPointStack.Count() > 2 &&
+                        Convert.ToChar(navPointStack.Last().Attributes.Item(1).Value.Substring(1, 1)) >
+                        Convert.ToChar(navPointStack.ElementAt(navPointStack.Count() - 2).Attributes.Item(1).Value.Substring(1, 1)))
                     {
-                        xhuge.Remove(xhuge.Last());
+                        navPointStack.Remove(navPointStack.Last());
                     }
-                    while (xhuge.Count() > 1)
+                    while (navPointStack.Count() > 1)
                     {
-                        xhuge.ElementAt(xhuge.Count() - 2).AppendChild(xhuge.Last());
-                        xhuge.Remove(xhuge.Last());
+                        navPointStack.ElementAt(navPointStack.Count() - 2).AppendChild(navPointStack.Last());
+                        navPointStack.Remove(navPointStack.Last());
                     }
                 }
-                torzs2.AppendChild(xhuge.ElementAt(0));
+                torzs2.AppendChild(navPointStack.ElementAt(0));
                 doc2.AppendChild(torzs2);
                 doc2.Save(workfolder + filenames.ElementAt(1).ElementAt(1));
                 // Second pass: the flat bodymatter children are cloned into nested level1 to
-                // level6 elements by heading level. huge2 is the stack of open levels. listed is
+                // level6 elements by heading level. levelStack is the stack of open levels. listed is
                 // true while the current level holds only a heading, and in that case an empty p
                 // is added before the level closes.
                 XmlElement xbodym = doc.CreateElement("bodymatter");
-                List<XmlElement> huge2 = new List<XmlElement>();
+                List<XmlElement> levelStack = new List<XmlElement>();
                 XmlElement level = doc.CreateElement("level1");
                 int lindex = 1;
                 bool listed = true;
-                huge2.Add(xbodym);
-                huge2.Add(level);
+                levelStack.Add(xbodym);
+                levelStack.Add(level);
                 bool first = true;
                 foreach (XmlElement child in bodymatt.ChildNodes)
                 {
@@ -1898,12 +1898,12 @@ namespace eltavan
                                 {
                                     XmlElement kateg = doc.CreateElement("p");
                                     kateg.InnerText = "";
-                                    huge2.Last().AppendChild(kateg);
+                                    levelStack.Last().AppendChild(kateg);
                                 }
-                                huge2.ElementAt(huge2.Count() - 2).AppendChild(huge2.Last());
-                                huge2.Remove(huge2.Last());
+                                levelStack.ElementAt(levelStack.Count() - 2).AppendChild(levelStack.Last());
+                                levelStack.Remove(levelStack.Last());
                                 level = doc.CreateElement("level" + Convert.ToString(lhindex));
-                                huge2.Add(level);
+                                levelStack.Add(level);
                                 listed = true;
                             }
                         }
@@ -1914,51 +1914,51 @@ namespace eltavan
                             for (int k = lindex + 1; k - 1 != lhindex; k++)
                             {
                                 level = doc.CreateElement("level" + k.ToString());
-                                huge2.Add(level);
+                                levelStack.Add(level);
                             }
                             listed = true;
                             lindex = lhindex;
                         }
                         else if (lindex > lhindex)
                         {
-                            int k = huge2.Count() - 1;
+                            int k = levelStack.Count() - 1;
                             if (listed)
                             {
                                 XmlElement kateg = doc.CreateElement("p");
                                 kateg.InnerText = "";
-                                huge2.Last().AppendChild(kateg);
+                                levelStack.Last().AppendChild(kateg);
                             }
                             // Closes levels down to the parent of the new heading's level.
                             // "level3".Substring(5, 1) gives '3'.
-                            while (k > 0 && Convert.ToInt32(huge2.ElementAt(k).Name.Substring(5, 1)) >= lhindex)
+                            while (k > 0 && Convert.ToInt32(levelStack.ElementAt(k).Name.Substring(5, 1)) >= lhindex)
                             {
-                                huge2.ElementAt(k - 1).AppendChild(huge2.ElementAt(k));
-                                huge2.RemoveAt(k);
+                                levelStack.ElementAt(k - 1).AppendChild(levelStack.ElementAt(k));
+                                levelStack.RemoveAt(k);
                                 k--;
                             }
                             level = doc.CreateElement("level" + Convert.ToString(lhindex));
-                            huge2.Add(level);
+                            levelStack.Add(level);
                             listed = true;
                             lindex = lhindex;
                         }
                         XmlNode child2 = child.Clone();
-                        huge2.Last().AppendChild(child2);
+                        levelStack.Last().AppendChild(child2);
                     }
                     else
                     {
                         listed = false;
                         XmlNode child2 = child.Clone();
-                        huge2.Last().AppendChild(child2);
+                        levelStack.Last().AppendChild(child2);
                     }
                     if (first)
                     {
                         first = false;
                     }
                 }
-                int lvl = huge2.Count - 1;
+                int lvl = levelStack.Count - 1;
                 while (lvl > 0)
                 {
-                    huge2.ElementAt(lvl - 1).AppendChild(huge2.ElementAt(lvl));
+                    levelStack.ElementAt(lvl - 1).AppendChild(levelStack.ElementAt(lvl));
                     lvl--;
                 }
                 book.AppendChild(xbodym);
