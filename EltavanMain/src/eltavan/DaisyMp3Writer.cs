@@ -39,8 +39,8 @@ namespace eltavan
             if (StrText.Trim() == "") return tsElapsedTime;
             if (Properties.EltavanSettings.Default.PausesBetweenSentences)
             {
-                string s2 = StrText.Trim();
-                if (!((s2.EndsWith("?")) || (s2.EndsWith("!")) || (s2.EndsWith(".")) || (s2.EndsWith(":")) || (s2.EndsWith(";"))))
+                string trimmed = StrText.Trim();
+                if (!((trimmed.EndsWith("?")) || (trimmed.EndsWith("!")) || (trimmed.EndsWith(".")) || (trimmed.EndsWith(":")) || (trimmed.EndsWith(";"))))
                     StrText = StrText + ".";
             }
 

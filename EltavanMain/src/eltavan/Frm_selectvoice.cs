@@ -27,10 +27,10 @@ namespace eltavan
             }
             foreach (XmlNode x in frmMain.voiceGlobalSettingsXml.SelectSingleNode("Voices").ChildNodes)
             {
-                string s2 = x.Attributes.GetNamedItem("GivenName").Value;
-                if (!comboBox_Beszedhang.Items.Contains(s2))
+                string givenName = x.Attributes.GetNamedItem("GivenName").Value;
+                if (!comboBox_Beszedhang.Items.Contains(givenName))
                 {
-                    comboBox_Beszedhang.Items.Add(s2);
+                    comboBox_Beszedhang.Items.Add(givenName);
                 }
             }
             if (comboBox_Beszedhang.Items.Count > 0) comboBox_Beszedhang.SelectedIndex = 0;

@@ -34,8 +34,8 @@ namespace eltavan
             if (StrText.Trim() == "") return tsElapsedTime;
             if (Properties.EltavanSettings.Default.PausesBetweenSentences)
             {
-                string s2 = StrText.Trim();
-                if (!((s2.EndsWith("?")) || (s2.EndsWith("!")) || (s2.EndsWith(".")) || (s2.EndsWith(":")) || (s2.EndsWith(";"))))
+                string trimmed = StrText.Trim();
+                if (!((trimmed.EndsWith("?")) || (trimmed.EndsWith("!")) || (trimmed.EndsWith(".")) || (trimmed.EndsWith(":")) || (trimmed.EndsWith(";"))))
                     StrText = StrText + ".";
             }
 
@@ -265,13 +265,12 @@ namespace eltavan
 
         private void ConvertStreamLengthToTimespan()
         {
-            double milSecs = 44.1;
+            double bytesPerMillisecond = 44.1;
             while (totalLength % 588 != 0)
                 totalLength++;
 
-            int mils = (int)(totalLength / milSecs);
-            System.TimeSpan ts = new TimeSpan(0, 0, 0, 0, mils);
-            tsElapsedTime = ts;
+            int mils = (int)(totalLength / bytesPerMillisecond);
+            tsElapsedTime = new TimeSpan(0, 0, 0, 0, mils);
 
         }
         public void resetElapsedTime()

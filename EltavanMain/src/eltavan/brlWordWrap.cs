@@ -76,12 +76,12 @@ namespace eltavan
             // needed.
             outputBuilder.Capacity = inputL.Length * 2;
 
-            int i2 = 0;
-            string word2 = "";
+            int wordIndex = 0;
+            string piece = "";
             bool wordCut = false;
 
             //step by step procedure of inserting row breaks
-            while (i2 < words.Count())
+            while (wordIndex < words.Count())
             {
                 //set the proper line width in the start and end section of the document------->
                 if (pageNumbering > 0 && lineCount == maxLinesOnAPage)
@@ -98,40 +98,40 @@ namespace eltavan
                 //------>
 
                 //if the current word is longer than a line, and is not overlapped
-                if (words[i2].Length > targetLineWidth && !wordCut)
+                if (words[wordIndex].Length > targetLineWidth && !wordCut)
                 {
                     // Oversized words are placed in pieces. The first piece fills whatever is left
                     // of the current line, and later pieces take a full line. splitWordCounter
                     // holds the offset of the next piece, and wordCut marks that the final piece
                     // has been taken, so this check is skipped for it.
-                    if ((words[i2].Length - splitWordCounter) > targetLineWidth)
+                    if ((words[wordIndex].Length - splitWordCounter) > targetLineWidth)
                     {
                         if (splitWordCounter == 0)
                         {
-                            word2 = words[i2].Substring(splitWordCounter, targetLineWidth - currentLineWidth);          //fill the line normall
+                            piece = words[wordIndex].Substring(splitWordCounter, targetLineWidth - currentLineWidth);          //fill the line normall
                         }
                         else
                         {
-                            word2 = words[i2].Substring(splitWordCounter, targetLineWidth);                              //fill the line
+                            piece = words[wordIndex].Substring(splitWordCounter, targetLineWidth);                              //fill the line
                         }
-                        splitWordCounter = splitWordCounter + word2.Length;                         //increment the split counter by the length of the current amount of letters..
+                        splitWordCounter = splitWordCounter + piece.Length;                         //increment the split counter by the length of the current amount of letters..
                     }
                     else
                     {
-                        word2 = words[i2].Substring(splitWordCounter, words[i2].Length - splitWordCounter);              //fill the line and finish it
+                        piece = words[wordIndex].Substring(splitWordCounter, words[wordIndex].Length - splitWordCounter);              //fill the line and finish it
                         splitWordCounter = 0;
                         wordCut = true;
                     }
                 }
 
                 //if it is the beginning of the word: eg. when we have to drop a row, drop the string in it's original condition
-                if (splitWordCounter == 0 && word2 == "")
+                if (splitWordCounter == 0 && piece == "")
                 {
-                    word2 = words[i2];
+                    piece = words[wordIndex];
                 }
 
                 //if it is a Line Feed character, insert a newline, or insert it at the end of a page...
-                if (word2 == Convert.ToChar(10).ToString())
+                if (piece == Convert.ToChar(10).ToString())
                 {
                     //automatic new page: cause of unevenly numbered lines
                     if ((pageNumbering == 1) && (lineCount == maxLinesOnAPage) && (pageCount % 2 == 0))
@@ -164,19 +164,19 @@ namespace eltavan
                         outputBuilder.Append(Environment.NewLine.ToString());
                     }
                     currentLineWidth = 0;
-                    word2 = "";
+                    piece = "";
                 }
                 //if the current column cursor position plus it's length is tolerated--insert the whole word
-                else if ((currentLineWidth + word2.Length) <= targetLineWidth)
+                else if ((currentLineWidth + piece.Length) <= targetLineWidth)
                 {
                     //do not add spaces in the beginning of the lines
-                    if (!((currentLineWidth == 0) && (word2 == " ")))
+                    if (!((currentLineWidth == 0) && (piece == " ")))
                     {
-                        outputBuilder.Append(word2.ToString());
-                        currentLineWidth += word2.Length;
+                        outputBuilder.Append(piece);
+                        currentLineWidth += piece.Length;
                     }
 
-                    word2 = "";
+                    piece = "";
 
                     //for the next iteration
                     if (wordCut)
@@ -217,23 +217,23 @@ namespace eltavan
                     {
                         outputBuilder.Append(Environment.NewLine.ToString());
                     }
-                    // word2 is left set here, so i2 does not advance and the same text is retried
+                    // piece is left set here, so wordIndex does not advance and the same text is retried
                     // at the start of the new line.
                     currentLineWidth = 0;
 
 
                     //for the next iteration: the piece that did not fit is taken again
-                    if (splitWordCounter > word2.Length)
+                    if (splitWordCounter > piece.Length)
                     {
-                        splitWordCounter = splitWordCounter - word2.Length;
+                        splitWordCounter = splitWordCounter - piece.Length;
                     }
 
                 }
 
                 //efficiently determine wheter we need to proceed with the next index
-                if (splitWordCounter == 0 && word2 == "")
+                if (splitWordCounter == 0 && piece == "")
                 {
-                    i2++;
+                    wordIndex++;
                 }
             }  //finished the reformatting process
 

@@ -449,7 +449,7 @@ namespace eltavan
       sel.collapse(false);
 
       System.Windows.Forms.Application.DoEvents();
-      int caretposition = GetCarretPosition();
+      int caretposition = GetCaretPosition();
       voiceCharacterPositions[caretposition] = strSelectedVoice;
 
       //Ha nem létező hang a paraméterben
@@ -1836,7 +1836,7 @@ namespace eltavan
     {
       string voicename = Properties.EltavanSettings.Default.DefaultVoice;
       var iIkValue = from entry in voiceCharacterPositions orderby entry.Key select entry;
-      int caretposition = GetCarretPosition();
+      int caretposition = GetCaretPosition();
 
       var iIkmargó = from entry in voiceCharacterPositions where entry.Key <= caretposition select entry;
       if (iIkmargó.Count() < 1) return voicename;
@@ -2408,7 +2408,7 @@ namespace eltavan
     /// A monitor-beli karet-pozíció meghatározása
     /// </summary>
     /// <returns>Integer pozíció a karet-hez</returns>
-    public static int GetCarretPosition()
+    public static int GetCaretPosition()
     {
       int caretposition = 0;
       try
@@ -2462,7 +2462,7 @@ namespace eltavan
         {
           IMarkupPointer mp;
           ((IMarkupServices)doc).CreateMarkupPointer(out mp);
-          string strVoiceChangeTag = ((object)el.getAttribute("SelectedVoice", 1)).ToString();
+          string strVoiceChangeTag = el.getAttribute("SelectedVoice", 1).ToString();
           mp.MoveAdjacentToElement(el, _ELEMENT_ADJACENCY.ELEM_ADJ_AfterEnd);
           IMarkupPointer2 mp2 = (IMarkupPointer2)mp;
           int caretposition = 0;
@@ -3140,14 +3140,14 @@ namespace eltavan
     /// <returns>Verzió</returns>
     private int GetWordVersion()
     {
-      string exeName = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Winword.exe";
-      int verion = 1;
+      string appPathsKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Winword.exe";
+      int version = 1;
 
       try
       {
-        RegistryKey rk = Registry.CurrentUser.OpenSubKey(exeName, false);
+        RegistryKey rk = Registry.CurrentUser.OpenSubKey(appPathsKey, false);
         if (rk == null)
-          rk = Registry.LocalMachine.OpenSubKey(exeName, false);
+          rk = Registry.LocalMachine.OpenSubKey(appPathsKey, false);
 
         if (rk != null)
         {
@@ -3156,7 +3156,7 @@ namespace eltavan
           if (wordPath != null && wordPath != "")
           {
             if (File.Exists(wordPath))
-              verion = FileVersionInfo.GetVersionInfo(wordPath).FileMajorPart;
+              version = FileVersionInfo.GetVersionInfo(wordPath).FileMajorPart;
           }
         }
 
@@ -3166,7 +3166,7 @@ namespace eltavan
       catch (Exception)
       {
       }
-      return verion;
+      return version;
     }
     #endregion
     #region Braille konverzió az eszköztárról
