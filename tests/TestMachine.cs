@@ -58,15 +58,24 @@ static class TestMachine
         get { return mainForm.Value; }
     }
 
-    /// <summary>The command lines the cmd.exe stand-in recorded, once it has recorded count of them.</summary>
+    /// <summary>
+    /// The command lines the cmd.exe stand-in recorded, once it has recorded count of them and its
+    /// processes have ended: the uninstaller reads every running process's name, which fails for
+    /// one that is ending meanwhile.
+    /// </summary>
     public static string[] CmdLines(int count)
     {
-        for (int i = 0; i < 50 && (!File.Exists(CmdLog) || File.ReadAllLines(CmdLog).Length < count); i++)
+        for (int i = 0; i < 50 && (!File.Exists(CmdLog) || File.ReadAllLines(CmdLog).Length < count || CmdExeRunning()); i++)
         {
             Thread.Sleep(100);
         }
         return File.Exists(CmdLog) ? File.ReadAllLines(CmdLog) : new string[0];
     }
+
+    static bool CmdExeRunning() => Directory.GetDirectories("/proc").Any(d =>
+    {
+        try { return File.ReadAllText(Path.Combine(d, "cmdline")).Contains("cmd.exe"); } catch { return false; }
+    });
 
     /// <summary>Once a form that fits shows (a modal dialog or a message box), acts on it.</summary>
     public static void WhenShown(Func<Form, bool> fits, Action<Form> act)

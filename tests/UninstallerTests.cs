@@ -29,19 +29,11 @@ public class UninstallerTests : IDisposable
 
     static Form1 Start()
     {
-        // The form reads the name of every running process, which fails for one that is ending
-        // meanwhile: the cmd.exe stand-ins that the test before started end first.
-        for (int i = 0; i < 50 && CmdExeRunning(); i++) System.Threading.Thread.Sleep(100);
         var form = new Form1();
         form.Show();
         Application.DoEvents();
         return form;
     }
-
-    static bool CmdExeRunning() => Directory.GetDirectories("/proc").Any(d =>
-    {
-        try { return File.ReadAllText(Path.Combine(d, "cmdline")).Contains("cmd.exe"); } catch { return false; }
-    });
 
     string Log => File.ReadAllText(Path.Combine(work, "C:", "prxunins.log"));
 
